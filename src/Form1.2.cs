@@ -19,6 +19,8 @@ namespace Field_Analysis
             // chart setting
             chartX.ChartAreas[0].AxisX.Minimum = x1;
             chartX.ChartAreas[0].AxisX.Maximum = x2;
+            chartX.ChartAreas[0].AxisY.Minimum = y1;
+            chartX.ChartAreas[0].AxisY.Maximum = y2;
 
             //  allow user scrolling and zooming
             chartX.ChartAreas[0].CursorX.IsUserSelectionEnabled = true;
