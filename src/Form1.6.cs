@@ -176,9 +176,8 @@ namespace Field_Analysis
                 for (int i = 0; i < X.Length; i++)
                 {
                     // Maps a coordinate X to a column; with X in the same units as the grid, X = 0
-                    // gives column Nx2 + 1, one node right of centre. X values outside ±0.1 give
-                    // an index outside wnn.
-                    Idx[i] = Nx2 + 1 + System.Convert.ToInt32(2 * Nx2 * X[i] / (pDXP - pDXL));
+                    // gives column Nx2, the centre. X values outside ±0.1 give an index outside wnn.
+                    Idx[i] = Nx2 + System.Convert.ToInt32(2 * Nx2 * X[i] / (pDXP - pDXL));
                 }
                 this.chartDW.Titles["t/x"].Text = "time t";
                 for (int k = 0; k <= (Courves.Length - 1); k++) 
