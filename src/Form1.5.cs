@@ -549,7 +549,7 @@ namespace Field_Analysis
                 q = Math.Round(Math.Floor(q * 10) / 10, 1);
                 // g and q are not reset between series, so each chart's limits cover every curve
                 // drawn before it.
-                Chart_set(chartDW, 10, r, l, q, g);
+                Chart_set(chartDW, 10, rB_t.Checked ? 0 : r, rB_t.Checked ? u : l, q, g);
             }  // END the loop for all chart
 
             // =========================  TIME  =========================
