@@ -450,7 +450,7 @@ namespace Field_Analysis
                         rB_x.BackColor = Color.Transparent;
                         double s1 = u;
                         // The loop steps down from u while s1 > 0, so the point t = 0 is added
-                        // separately after it.
+                        // separately after it, as the initial condition itself.
                         while (s1 > 0)
                         {
                             // The diffusion value is the integral of the kernel-weighted u0 over z
@@ -462,7 +462,7 @@ namespace Field_Analysis
                             s1 = s1 - m;
                         }
                         chartDW.Series[f[chN]].LegendText = "x = " + X[f[chN]];
-                        o = Rozw_analityczne.INTEGRAL(Dane.mIntegr, DAT, u0, DAT[3], DAT[4], 0, X[f[chN]]);
+                        o = rB_IC1.Checked ? uo_wave_1(DAT, 0, 0, X[f[chN]]) : rB_IC2.Checked ? uo_wave_trapez(DAT, 0, 0, X[f[chN]]) : uo_wave_cos(DAT, 0, 0, X[f[chN]]);
                         chartDW.Series[f[chN]].Points.AddXY( 0, o );     // =====================
                     }
                     else //   SPACE domain - at selected time
