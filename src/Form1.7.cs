@@ -249,7 +249,7 @@ namespace Field_Analysis
 
                 // Wfmin holds the sum of residuals until here; the division turns it into the
                 // average shown in tB_error.
-                Wfmin /= (1 + kN);
+                Wfmin /= (1 + k_kN);
 
                 dGV2[0, 0].Value = "fmax [kHz] ="; dGV2[1, 0].Value = wykres_x[k_kN];
                 dGV2[0, 1].Value = "FL + FP ="; dGV2[1, 1].Value = wykres_yFL[k_kN].ToString("G5");
@@ -556,7 +556,7 @@ namespace Field_Analysis
                       temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yMΔF[i] : 1));
                       if (temp > 0) { Wfmin += temp; Wfmax = Math.Max(Wfmax, temp); }
                  }
-                 Wfmin /= (1 + kN);
+                 Wfmin /= (1 + k_kN);
 
                  if (cB_Lorentz.Checked == true) { Wykres_wektory(chartLev, "Lorentz_Poynting", 10, wykres_x, wykres_yFL, false); }
                  if (cB_Maxwell.Checked == true) { Wykres_wektory(chartLev, "Maxwell", 10, wykres_x, wykres_yM, false); }
@@ -613,7 +613,7 @@ namespace Field_Analysis
                      temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yMΔF[i] : 1));
                      if (temp > 0) { Wfmin += temp; Wfmax = Math.Max(Wfmax, temp); }
                  }
-                 Wfmin /= (1 + kN);
+                 Wfmin /= (1 + k_kN);
 
                  if (cB_Lorentz.Checked == true) { Wykres_wektory(chartLev, "Lorentz_Poynting", 10, wykres_x, wykres_yFL, false); }
                  if (cB_Maxwell.Checked == true) { Wykres_wektory(chartLev, "Maxwell", 10, wykres_x, wykres_yM, false); }
@@ -676,7 +676,7 @@ namespace Field_Analysis
                      temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yMΔF[i] : 1));
                      if (temp > 0) { Wfmin += temp; Wfmax = Math.Max(Wfmax, temp); }
                  }
-                 Wfmin /= (1 + kN);
+                 Wfmin /= (1 + k_kN);
 
                  if (cB_Lorentz.Checked == true) { Wykres_wektory(chartLev, "Lorentz_Poynting", 10, wykres_x, wykres_yFL, false); }
                  if (cB_Maxwell.Checked == true) { Wykres_wektory(chartLev, "Maxwell", 10, wykres_x, wykres_yM, false); }
@@ -787,6 +787,7 @@ namespace Field_Analysis
                          else { wykres_yLIM[i] = double.NaN;  if (i == k_kN) { wykres_yLIM[i] = 0.0; } }
                      }
                  }
+                 Hd /= (1 + k_kN);
                  Wykres_wektory(chartLev, "Joule + ΔP", 10, wykres_x, wykres_yFL, false); Wykres_wektory(chartLev, "Poynting", 10, wykres_x, wykres_yN, false);
                  if (cB_lim.Checked == true) { Wykres_wektory(chartLev, "asymptote FL or PS", 10, wykres_x, wykres_yLIM, false); }
 
@@ -811,6 +812,7 @@ namespace Field_Analysis
                          wykres_yERROR[i] = wykres_yFL[i] - wykres_yN[i]; temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yN[i] : 1));
                          if (temp > 0) { Hd += temp; Hv = Math.Max(Hv, temp); }
                      }
+                     Hd /= (1 + k_kN);
                      Wykres_wektory(chartLev, "Joule + ΔP", 10, wykres_x, wykres_yFL, false); Wykres_wektory(chartLev, "Poynting", 10, wykres_x, wykres_yN, false);                
                 
              }         
