@@ -80,10 +80,10 @@ namespace Field_Analysis
             j1j2j3 = new Complex((alfa * sigma2 + (beta * beta - alfa * alfa) * eps) * Mio * Mi, (2 * alfa * beta * eps - beta * sigma2) * Mio * Mi);
             double[] y1 = new double[N1 + 1];
             double[] y2 = new double[N1 + 1];
-            // A_MRSi and A_MRSo are resized but not cleared. If a scheme's checkbox is off, the
-            // sum at the end uses that array's values from an earlier run, or zeros.
-            Array.Resize(ref A_MRSi, N1 + 1);
-            Array.Resize(ref A_MRSo, N1 + 1);
+            // A_MRSi and A_MRSo start as zeros on every run, so a scheme whose checkbox is off
+            // adds nothing to the sum at the end.
+            A_MRSi = new Complex[N1 + 1];
+            A_MRSo = new Complex[N1 + 1];
 
             // Scheme i: the first block writes one row per boundary node (left and right columns
             // of the interior rows, then the last and first rows), each setting the node equal to
