@@ -29,7 +29,7 @@ namespace Field_Analysis
         /// <param name="P">Coordinates of the levitation scheme</param>
         public Levitation(double[] P) 
         {
-
+            iN = (int)P[29];
         }
         #region Solid Spherical Harmonic Mapping Functions
         /// <summary>
