@@ -852,7 +852,7 @@ namespace Field_Analysis
             statusStrip1.Refresh();
 
             Complex ss_Complex = new DelegateFC(new Levitation(par).Sprawdzenia).Invoke(0, 0, par);
-            tB_Ctrl.Text = " |Bρρ(φ=π/2)| = " + ss_Complex.Magnitude.ToString("G3") + "    |Bφφ(φ=0)| = " + ss_Complex.Magnitude.ToString("G3");
+            tB_Ctrl.Text = " |Bρρ(φ=π/2)| = " + ss_Complex.Real.ToString("G3") + "    |Bφφ(φ=0)| = " + ss_Complex.Imaginary.ToString("G3");
             statusStrip1.Refresh();
 
 
