@@ -724,11 +724,11 @@ namespace Field_Analysis
                     wykres_x[i] = par[0] * 1000.0 * (-1.0 + 2.0 * i / kN); // displacement z [mm]
                     par[3] = Ic0 - par[10] * wykres_x[i] * 0.001;
 
+                    var val_FN = FN(0, 0, par); wykres_yN[i] = val_FN.Real * mno;
                     var val_FLP = fL(0, 0, par); wykres_yFL[i] = val_FLP.Real * mno;
                     // Here wykres_yM already includes ΔF, so the residual and the plotted Maxwell
                     // curve both use FM + ΔF.
                     var val_ΔF = ΔF(0, 0, par); wykres_yΔF[i] = val_ΔF.Real * mno;  wykres_yM[i] = wykres_yΔF[i] + (FM(0, 0, par).Real) * mno;
-                    var val_FN = FN(0, 0, par); wykres_yN[i] = val_FN.Real * mno;
                     wykres_yERROR[i] = wykres_yM[i] - wykres_yFL[i] - wykres_yN[i];
                     Wfmin += Math.Abs(wykres_yERROR[i]); Wfmax = Math.Max(Wfmax, Math.Abs(wykres_yERROR[i]));
                 }
