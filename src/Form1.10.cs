@@ -947,6 +947,7 @@ namespace Field_Analysis
             this.cB_aux.UseVisualStyleBackColor = true;
             this.cB_aux.CheckedChanged += new System.EventHandler(this.cB_aux_CheckedChanged);
 
+            this.dGV_hidden.AllowUserToAddRows = false;
             this.dGV_hidden.AllowUserToDeleteRows = false;
             this.dGV_hidden.AllowUserToResizeColumns = false;
             this.dGV_hidden.AllowUserToResizeRows = false;
