@@ -297,7 +297,7 @@ namespace Field_Analysis
             A_local = (Complex)0;
            
             for (int i = 0; i < ILOSC_H; i++)
-                A_local += (-1) * G[i] * A[i] - H[i] * dAdn[i];
+                A_local += (-1) * G[i] * A[i] + H[i] * dAdn[i];
            
             return A_local;
         }
