@@ -470,7 +470,7 @@ namespace Field_Analysis
             D.RowHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             D.RowsDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
-            D.RowHeadersWidth = 77; D.RowCount = I; D.ColumnCount = J;
+            D.RowHeadersWidth = 77; D.AllowUserToAddRows = false; D.RowCount = I; D.ColumnCount = J;
 
             for (int i = 0; i < I; i++)
                 D.Rows[i].HeaderCell.Value = "i =  " + (i + 1).ToString();
