@@ -42,7 +42,7 @@ namespace Field_Analysis
             if (GD == 'g')
             {
                 e = b;
-                if (ak > j && j < q && v > 0) o = m + IB;
+                if ((ak > j || j >= q) && v > 0) o = m + IB;
                 else o = m + H;
                 f = b - G;
                 p = m;
@@ -52,7 +52,7 @@ namespace Field_Analysis
                 e = b - G;
                 o = m;
                 f = e;
-                if (ak >= j && j <= q && v > 0) p = o - IB;
+                if ((ak > j || j >= q) && v > 0) p = o - IB;
                 else p = o - H;
             }            
             // Twice the triangle area, taken as an absolute value so vertex order does not flip
@@ -126,7 +126,7 @@ namespace Field_Analysis
             if (GD == 'g')
             {
                 e = b;
-                if (ak > j && j < q && v > 0) o = m + IB;
+                if ((ak > j || j >= q) && v > 0) o = m + IB;
                 else o = m + H;
                 f = b - G;
                 p = m;
@@ -136,7 +136,7 @@ namespace Field_Analysis
                 e = b - G;
                 o = m;
                 f = e;
-                if (ak >= j && j <= q && v > 0) p = o - IB;
+                if ((ak > j || j >= q) && v > 0) p = o - IB;
                 else p = o - H;
             }            
             r = Math.Abs(e * p - o * f - b * (p - o) + m * (f - e));                // Wyznacznik macierzy U
