@@ -345,11 +345,11 @@ namespace Field_Analysis
             if (ag <= p && p < ai) f = (p - ag) * z;
             if (ai <= p && p <= y1) f = 0.5 * s + (p - ai) * a1;
             e = b - w;
-            g = f;
+            m = f;
             c = e;
-            m = g;
-            if (ax >= p && p <= ai && ak > 0) m = m - a1;
-            else m = m - z;                                            // Wspolrzedne punktu P z rysunku                                               
+            if ((ax > p || p >= ai) && ak > 0) f = f + a1;
+            else f = f + z;                                            // Wspolrzedne punktu P z rysunku                                               
+            g = f;
             n = (o - 1) * (IC1 + 1) + p + 1;
             q = n + IC1 + 1;
             r = q - 1;
@@ -361,10 +361,8 @@ namespace Field_Analysis
             if (ch == 'g')
             {
                 e = b;
-                if (ax > p && p < ai && ak > 0) g = f + a1;
-                else g = f + z;
                 c = b - w;
-                m = f;
+                f = m;
                 n = (o - 1) * (IC1 + 1) + p;
                 q = n + 1;
                 r = n + IC1 + 1;
