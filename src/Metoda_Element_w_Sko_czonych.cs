@@ -42,7 +42,7 @@ namespace Field_Analysis
             if (GD == 'g')
             {
                 e = b;
-                if (ak > j && j < q && v > 0) o = m + IB;
+                if ((ak > j || j >= q) && v > 0) o = m + IB;
                 else o = m + H;
                 f = b - G;
                 p = m;
@@ -52,7 +52,7 @@ namespace Field_Analysis
                 e = b - G;
                 o = m;
                 f = e;
-                if (ak >= j && j <= q && v > 0) p = o - IB;
+                if ((ak > j || j >= q) && v > 0) p = o - IB;
                 else p = o - H;
             }            
             // Twice the triangle area, taken as an absolute value so vertex order does not flip
@@ -126,7 +126,7 @@ namespace Field_Analysis
             if (GD == 'g')
             {
                 e = b;
-                if (ak > j && j < q && v > 0) o = m + IB;
+                if ((ak > j || j >= q) && v > 0) o = m + IB;
                 else o = m + H;
                 f = b - G;
                 p = m;
@@ -136,7 +136,7 @@ namespace Field_Analysis
                 e = b - G;
                 o = m;
                 f = e;
-                if (ak >= j && j <= q && v > 0) p = o - IB;
+                if ((ak > j || j >= q) && v > 0) p = o - IB;
                 else p = o - H;
             }            
             r = Math.Abs(e * p - o * f - b * (p - o) + m * (f - e));                // Wyznacznik macierzy U
@@ -345,11 +345,11 @@ namespace Field_Analysis
             if (ag <= p && p < ai) f = (p - ag) * z;
             if (ai <= p && p <= y1) f = 0.5 * s + (p - ai) * a1;
             e = b - w;
-            g = f;
+            m = f;
             c = e;
-            m = g;
-            if (ax >= p && p <= ai && ak > 0) m = m - a1;
-            else m = m - z;                                            // Wspolrzedne punktu P z rysunku                                               
+            if ((ax > p || p >= ai) && ak > 0) f = f + a1;
+            else f = f + z;                                            // Wspolrzedne punktu P z rysunku                                               
+            g = f;
             n = (o - 1) * (IC1 + 1) + p + 1;
             q = n + IC1 + 1;
             r = q - 1;
@@ -361,10 +361,8 @@ namespace Field_Analysis
             if (ch == 'g')
             {
                 e = b;
-                if (ax > p && p < ai && ak > 0) g = f + a1;
-                else g = f + z;
                 c = b - w;
-                m = f;
+                f = m;
                 n = (o - 1) * (IC1 + 1) + p;
                 q = n + 1;
                 r = n + IC1 + 1;
