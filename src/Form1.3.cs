@@ -57,6 +57,7 @@ namespace Field_Analysis
                 if(rB_LbM.Checked){ SW.WriteLine("      " + rB_LbM.Name);}
                 if(rB_LbE.Checked){ SW.WriteLine("      " + rB_LbE.Name);}
                 if(rB_LsE.Checked){ SW.WriteLine("      " + rB_LsE.Name);}
+                if(rB_LsM.Checked){ SW.WriteLine("      " + rB_LsM.Name);}
                 if(rB_Lb1.Checked){ SW.WriteLine("      " + rB_Lb1.Name);}
                 if(rB_Lb2.Checked){ SW.WriteLine("      " + rB_Lb2.Name);}
                 if(rB_Lb3.Checked){ SW.WriteLine("      " + rB_Lb3.Name);}
@@ -232,6 +233,7 @@ namespace Field_Analysis
 
                            if (ch_LT == "rB_LbE"){ rB_LbE.Checked = true; }
                            if (ch_LT == "rB_LsE"){ rB_LsE.Checked = true; }
+                           if (ch_LT == "rB_LsM"){ rB_LsM.Checked = true; }
 
                            if (ch_LT == "rB_Lb1"){ rB_Lb1.Checked = true; }
                            if (ch_LT == "rB_Lb2"){ rB_Lb2.Checked = true;}
