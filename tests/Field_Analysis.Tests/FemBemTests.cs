@@ -11,17 +11,6 @@ namespace Field_Analysis.Tests
     /// <summary>Issue 7, jobs 3, 4 and the FEM/BEM re-plots; faults in A_local_MEB, A_local_MES and Ke.</summary>
     public class FemBemTests
     {
-        /// <summary>The complex number "(re, im)" written after the last '=' of a text box.</summary>
-        static Complex Cx(Form form, string box)
-        {
-            var p = form.Get<TextBox>(box).Text.Split('=').Last().Trim(' ', '(', ')').Split(new[] { ", " }, StringSplitOptions.None);
-            return new Complex(double.Parse(p[0]), double.Parse(p[1]));
-        }
-
-        /// <summary>The first number after the '=' of a text box ("error Magnitude = 1,80 %").</summary>
-        static double Num(Form form, string box) =>
-            double.Parse(Regex.Match(form.Get<TextBox>(box).Text.Split('=').Last(), @"-?[\d,]+(E[-+]?\d+)?").Value);
-
         static int Rows(Form form, string grid) => form.Get<DataGridView>(grid).RowCount;
 
         [Fact]
@@ -40,15 +29,15 @@ namespace Field_Analysis.Tests
             Assert.All(Enumerable.Range(0, 5), i => Assert.NotEqual("(0, 0)", W[0, i].Value));
             Assert.Equal("(0, 0)", W[0, 5].Value);
 
-            Assert.InRange(Num(form, "tB9"), 1.6, 2.0);                      // "error Magnitude ≈ 1.8 %"
+            Assert.InRange(form.Num("tB9"), 1.6, 2.0);                      // "error Magnitude ≈ 1.8 %"
             var fem = form.Y("chartFEM", 0); var teor = form.Y("chartFEM", 1);
             Assert.Equal(205, fem.Length); Assert.Equal(205, teor.Length);
             Assert.InRange(fem.Zip(teor, (a, b) => Math.Abs(a / b - 1)).Average(), 0.016, 0.020);
 
-            var ratio = Cx(form, "textBox12") / Cx(form, "textBox11");       // single point check at cB_x/cB_y
+            var ratio = form.Cx("textBox12") / form.Cx("textBox11");       // single point check at cB_x/cB_y
             Assert.InRange((ratio - 1).Magnitude, 0, 0.03);
-            Assert.InRange((Cx(form, "textBox13") - ratio).Magnitude, 0, 1e-3);
-            Assert.InRange(Cx(form, "tB_ERROR_NH").Magnitude, 1e-4, 1);     // residual of the NH solution
+            Assert.InRange((form.Cx("textBox13") - ratio).Magnitude, 0, 1e-3);
+            Assert.InRange(form.Cx("tB_ERROR_NH").Magnitude, 1e-4, 1);     // residual of the NH solution
         }
 
         [Fact]
@@ -66,10 +55,10 @@ namespace Field_Analysis.Tests
             foreach (var grid in new[] { "dataGridView3", "dataGridView4", "dataGridView5" })
                 Assert.Equal((88, false), (Rows(form, grid), form.Get<DataGridView>(grid)[0, 87].Value == null));
             Assert.Equal("(0,5, 0)", bc[87, 87].Value);
-            Assert.InRange(Num(form, "textBox1b"), 0, 1);
-            Assert.InRange(Num(form, "textBox2b"), 0, 1);
-            Assert.InRange((Cx(form, "textBox6") - 1).Magnitude, 0, 0.01);
-            Assert.InRange((Cx(form, "textBox7") - 1).Magnitude, 0, 0.01);
+            Assert.InRange(form.Num("textBox1b"), 0, 1);
+            Assert.InRange(form.Num("textBox2b"), 0, 1);
+            Assert.InRange((form.Cx("textBox6") - 1).Magnitude, 0, 0.01);
+            Assert.InRange((form.Cx("textBox7") - 1).Magnitude, 0, 0.01);
             var meb = form.Y("chartBEM", 0); var teor = form.Y("chartBEM", 1);
             Assert.Equal(44, meb.Length); Assert.Equal(44, teor.Length);
             Assert.InRange(meb.Zip(teor, (a, b) => Math.Abs(a - b)).Max(), 0, 0.02 * teor.Max());
@@ -82,18 +71,18 @@ namespace Field_Analysis.Tests
             try
             {
                 form.Press("Helmholtz_MEB");
-                var helmholtz1 = Cx(form, "textBox3");
+                var helmholtz1 = form.Cx("textBox3");
                 // The fundamental-solution buttons re-run BEM by themselves.
                 form.Press("radioButton1");
                 Assert.Equal(0, Form1.Dane.fSolution);
-                Assert.InRange((Cx(form, "textBox3") - helmholtz1).Magnitude, 0.1 * helmholtz1.Magnitude, double.MaxValue);
-                var laplace = Cx(form, "textBox3");
+                Assert.InRange((form.Cx("textBox3") - helmholtz1).Magnitude, 0.1 * helmholtz1.Magnitude, double.MaxValue);
+                var laplace = form.Cx("textBox3");
                 form.Press("radioButton3");
                 Assert.Equal(2, Form1.Dane.fSolution);
-                Assert.NotEqual(laplace, Cx(form, "textBox3"));
+                Assert.NotEqual(laplace, form.Cx("textBox3"));
                 form.Press("radioButton2");
                 Assert.Equal(1, Form1.Dane.fSolution);
-                Assert.Equal(helmholtz1, Cx(form, "textBox3"));
+                Assert.Equal(helmholtz1, form.Cx("textBox3"));
 
                 // Each Gauss rule gives its own, still accurate, result.
                 var seen = new[] { helmholtz1 }.ToList();
@@ -101,9 +90,9 @@ namespace Field_Analysis.Tests
                 {
                     form.Press(rb); form.Press("Helmholtz_MEB");
                     Assert.Equal(rule, Form1.Dane.mIntegr);
-                    Assert.DoesNotContain(Cx(form, "textBox3"), seen);
-                    seen.Add(Cx(form, "textBox3"));
-                    Assert.InRange(Num(form, "textBox1b"), 0, 1);
+                    Assert.DoesNotContain(form.Cx("textBox3"), seen);
+                    seen.Add(form.Cx("textBox3"));
+                    Assert.InRange(form.Num("textBox1b"), 0, 1);
                 }
 
                 // Boundary condition shown: Neumann (default) the ZE matrix with 0,5 on its diagonal,
@@ -151,8 +140,8 @@ namespace Field_Analysis.Tests
             {
                 form.Get<ComboBox>("cBx").Text = x; form.Get<ComboBox>("cBy").Text = y;
                 form.Press("Helmholtz_MEB");
-                Assert.InRange((Cx(form, "textBox3") / Cx(form, "textBox4") - 1).Magnitude, 0, 0.03);
-                Assert.InRange((Cx(form, "textBox14") - 1).Magnitude, 0, 0.03);
+                Assert.InRange((form.Cx("textBox3") / form.Cx("textBox4") - 1).Magnitude, 0, 0.03);
+                Assert.InRange((form.Cx("textBox14") - 1).Magnitude, 0, 0.03);
             }
         }
 
@@ -165,7 +154,7 @@ namespace Field_Analysis.Tests
             {
                 form.Get<ComboBox>("cB_x").Text = x; form.Get<ComboBox>("cB_y").Text = y;
                 form.Press("Helmholtz_MES");
-                Assert.InRange((Cx(form, "textBox12") / Cx(form, "textBox11") - 1).Magnitude, 0, 0.03);
+                Assert.InRange((form.Cx("textBox12") / form.Cx("textBox11") - 1).Magnitude, 0, 0.03);
             }
         }
 
@@ -179,13 +168,13 @@ namespace Field_Analysis.Tests
             {
                 form.Get<ComboBox>("cB_x").Text = "0,99"; form.Get<ComboBox>("cB_y").Text = y;
                 form.Press("Helmholtz_MES");
-                Assert.InRange((Cx(form, "textBox13") - 1).Magnitude, 0, 0.05);
-                return Cx(form, "textBox12");
+                Assert.InRange((form.Cx("textBox13") - 1).Magnitude, 0, 0.05);
+                return form.Cx("textBox12");
             }).ToArray();
             Assert.InRange((atPoint[0] / atPoint[1] - 1).Magnitude, 0, 0.01);
             var fem = form.Y("chartFEM", 0);                                 // 41 rows of 7 nodes
             Assert.Equal(287, fem.Length);
-            Assert.InRange(Num(form, "tB9"), 0, 3);
+            Assert.InRange(form.Num("tB9"), 0, 3);
             for (int j = 0; j < 3; j++)                                      // top row mirrors across the slot
                 Assert.InRange(fem[j] / fem[6 - j], 0.985, 1.015);
             double left = 0, right = 0;

@@ -11,13 +11,6 @@ namespace Field_Analysis.Tests
     /// <summary>Helmholtz jobs of the main window: theory plots, FDM, presets, re-plots, 2-D images, sweep variable.</summary>
     public class HelmholtzTests
     {
-        // "text = (re, im)" or "text = 0,014 Wb/m" as the window shows them (decimal comma).
-        static Complex Cx(string s)
-        {
-            var t = s.Substring(s.IndexOf('(') + 1).TrimEnd(')').Split(new[] { ", " }, StringSplitOptions.None);
-            return new Complex(double.Parse(t[0]), double.Parse(t[1]));
-        }
-        static double Num(string s) => double.Parse(s.Substring(s.IndexOf("= ") + 2).Trim().Split(' ')[0]);
         static string Text(Form1 f, string box) => f.Get<TextBox>(box).Text;
         static string Status(Form1 f) => f.Get<StatusStrip>("statusStrip1").Items[3].Text;
         static bool AnswerOk(Form1 f, Action act)
@@ -42,8 +35,8 @@ namespace Field_Analysis.Tests
             Assert.Equal(1 / (1e-5 * 0.15 * 0.015), s1[0], 1e-5 * s1[0]);      // 1/(γ·h·a) at f = 0
             Assert.InRange(s1[100], 5.4e8, 5.6e8);
             for (int i = 0; i < 101; i++) Assert.Equal(s2[i], s1[i], 1e-5 * s2[i]); // Poynting = Joule volume integral
-            Assert.True(Complex.Abs(Cx(Text(form, "tB_Hdl")) - 1) < 1e-3, Text(form, "tB_Hdl"));
-            Assert.True(Complex.Abs(Cx(Text(form, "tB_jdS")) - 1) < 1e-3, Text(form, "tB_jdS"));
+            Assert.True(Complex.Abs(form.Cx("tB_Hdl") - 1) < 1e-3, Text(form, "tB_Hdl"));
+            Assert.True(Complex.Abs(form.Cx("tB_jdS") - 1) < 1e-3, Text(form, "tB_jdS"));
 
             form.Press("chBox3");                                  // the slow circular volume integral off
             form.Press("Book1");                                   // row 16 = 1: circular case, radius h = 0,1
@@ -53,8 +46,8 @@ namespace Field_Analysis.Tests
             Assert.Equal(101, s1.Length); Assert.Equal(2000, x[100], 6);
             Assert.Empty(form.Y("chartSolution", 2));
             Assert.Equal(1 / (1e-4 * Math.PI * 0.01), s1[0], 1e-5 * s1[0]);  // 1/(γ·π·h²)
-            Assert.True(Complex.Abs(Cx(Text(form, "tB_Hdl")) - 1) < 1e-3, Text(form, "tB_Hdl"));
-            Assert.Equal(1, Cx(Text(form, "tB_jdS")).Real, 3);
+            Assert.True(Complex.Abs(form.Cx("tB_Hdl") - 1) < 1e-3, Text(form, "tB_Hdl"));
+            Assert.Equal(1, form.Cx("tB_jdS").Real, 3);
         }
 
         [Fact]
@@ -70,8 +63,8 @@ namespace Field_Analysis.Tests
             Assert.Equal(205, an.Length); Assert.Equal(205, av.Length);
             Assert.Empty(form.Y("chartFDM", 1)); Assert.Empty(form.Y("chartFDM", 2));
             double mean = an.Zip(av, (a, b) => Math.Abs(b - a)).Average();
-            Assert.Equal(mean, Num(Text(form, "tB1")), 0.05 * mean);
-            Assert.Equal(100 * mean / av.Max(), Num(Text(form, "tB1b")), 0.01 * 100 * mean / av.Max());
+            Assert.Equal(mean, form.Num("tB1"), 0.05 * mean);
+            Assert.Equal(100 * mean / av.Max(), form.Num("tB1b"), 0.01 * 100 * mean / av.Max());
             Assert.Contains("deg", Text(form, "tB2"));
 
             var A = form.Get<DataGridView>("dataGridViewHelmholtz");
@@ -81,7 +74,7 @@ namespace Field_Analysis.Tests
             int nz = A.Rows.Cast<DataGridViewRow>().Sum(r => r.Cells.Cast<DataGridViewCell>().Count(c => c.Style.BackColor == Color.Yellow));
             Assert.Equal(205 + 2 * (41 * 4 + 40 * 5), nz);          // 5-point stencil on a 41 x 5 grid
             Assert.Equal(5, B.Rows.Cast<DataGridViewRow>().Count(r => r.Cells[0].Value != null)); // source band, row 1
-            var b = Enumerable.Range(0, 5).Select(i => Cx((string)B[0, i].Value)).ToArray();
+            var b = Enumerable.Range(0, 5).Select(i => Ui.Cx((string)B[0, i].Value)).ToArray();
             Assert.True(Complex.Abs(b[0] * 2 - b[2]) < 1e-3 * b[2].Magnitude && b[1] == b[2] && b[4] == b[0]);  // half weight at the ends
         }
 

@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Numerics;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -40,6 +42,19 @@ namespace Field_Analysis.Tests
 
         public static double[] X(this Form form, string chart, int series) =>
             form.Get<Chart>(chart).Series[series].Points.Select(p => p.XValue).ToArray();
+
+        /// <summary>The complex number "(re, im)" after the last '=' of a text, as the window writes it (decimal comma).</summary>
+        public static Complex Cx(string text)
+        {
+            var p = text.Split('=').Last().Trim(' ', '(', ')').Split(new[] { ", " }, StringSplitOptions.None);
+            return new Complex(double.Parse(p[0]), double.Parse(p[1]));
+        }
+
+        public static Complex Cx(this Form form, string box) => Cx(form.Get<TextBox>(box).Text);
+
+        /// <summary>The first number after the last '=' of a text box ("error Magnitude = 1,80 %").</summary>
+        public static double Num(this Form form, string box) =>
+            double.Parse(Regex.Match(form.Get<TextBox>(box).Text.Split('=').Last(), @"-?[\d,]+(E[-+]?\d+)?").Value);
 
         /// <summary>Answers the next modal window (message box or dialog) from a timer, on this thread.</summary>
         public static Timer Answer(Action<Form> act)
