@@ -700,7 +700,7 @@ namespace Field_Analysis
 
                 su += Math.Sin(n * xs) / n / xs * Math.Cos(n * fi)*(Fun.I(0, um, gamma * r, 0.0000001, 15) / Fun.dI(0, um, gamma * b, 0.0000001, 15));
             }
-            return  gamma*su* k / Math.PI / b;
+            return  gamma*su* k0 / Math.PI / b;
         }
 
         public Complex r_jz_circ(double r, double fi, double[] P)
@@ -725,8 +725,8 @@ namespace Field_Analysis
         }
 
         /// <summary>
-        /// This calls the rectangular Ez with (r, fi) as (x, y). The result therefore comes from
-        /// the rectangular series evaluated at those coordinates.
+        /// The circular field E = jz/eps gives the electric energy density, times r for the polar
+        /// Jacobian.
         /// </summary>
         public Complex r_ee_circ(double r, double fi, double[] P)
         {
@@ -735,7 +735,7 @@ namespace Field_Analysis
             
             Complex Ef = new Complex(0, 0);
 
-            Ef = Ez(r, fi, P);
+            Ef = jz_circ(r, fi, P) / P[6];
             double e_mag = Ef.Magnitude;
             return r*eps * e_mag * e_mag;
         }
@@ -1011,9 +1011,9 @@ namespace Field_Analysis
 
             Complex koncowka = new Complex(0, 0);
             Complex row = 1 + p * m / eps;
-            // The 0.5*gamma/(pi*b*eps) factor matches the TE normalisation of Hfi_circ and
-            // jz_circ.
-            koncowka = row.Magnitude * row.Magnitude * (0.5 * sum * gamma / Math.PI / b / eps);
+            // The 0.5*p*u_z/(gamma*pi*b) factor, gamma/(eps + p*m), matches the TE normalisation
+            // of Hfi_circ and jz_circ, displacement current included as in Zl_Poynting.
+            koncowka = row.Magnitude * row.Magnitude * (0.5 * sum * p * u_z / gamma / Math.PI / b);
 
             if (p.Real != 0)
             {

@@ -51,6 +51,24 @@ namespace Field_Analysis.Tests
         }
 
         [Fact]
+        public void SlotCave_Circular_PoyntingEqualsVolumeIntegral_AndJdSGivesI()
+        {
+            using var form = Ui.Open();
+            form.Press("check_the_integrals");
+            form.Press("Book1");
+            form.Press("Helmholtz_Solution");
+            double[] s1 = form.Y("chartSolution", 1), s2 = form.Y("chartSolution", 2), x = form.X("chartSolution", 1);
+            foreach (var (i, r) in new[] { (50, 3.804e5), (100, 1.2216e7) })      // 1000 and 2000 MHz
+            {
+                Assert.Equal(1000 * i / 50, x[i], 6);
+                Assert.Equal(s1[i], s2[i], 1e-3 * s1[i]);
+                Assert.Equal(r, s1[i], 2e-3 * r);
+            }
+            var jdS = form.Cx("tB_jdS");
+            Assert.Equal(1, jdS.Real, 6); Assert.True(Math.Abs(jdS.Imaginary) < 1e-6, Text(form, "tB_jdS"));
+        }
+
+        [Fact]
         public void Fdm_FillsGridsErrorsChartAndMatrix()
         {
             using var form = Ui.Open();
