@@ -262,10 +262,17 @@ namespace Field_Analysis
 
             if (Meth == 4)
             {
-                double[] hg_x = { -0.883662, -0.529657, -0.323912, 0, 0.323912, 0.529657, 0.883662 };
+                double[] hg_x = { -0.883862, -0.529657, -0.323912, 0, 0.323912, 0.529657, 0.883862 };
 
                 for (int i = 0; i <= 6; i++)
-                    Calka += ((Complex)0.2857142857142857 * F(FS, hg_x[i], xi, yi, j, X, Y, P));
+                {
+                    // Like Meth 2, the 7-point rule is mapped onto [−1,0] and [0,1] with halved
+                    // weights, so its middle node never falls on the collocation point (ln 0).
+                    t = 0.5 * (hg_x[i] - 1);
+                    Calka += ((Complex)(0.5 * 0.2857142857142857) * F(FS, t, xi, yi, j, X, Y, P));
+                    t = 0.5 * (hg_x[i] + 1);
+                    Calka += ((Complex)(0.5 * 0.2857142857142857) * F(FS, t, xi, yi, j, X, Y, P));
+                }
             }
 
             return Calka;

@@ -108,6 +108,20 @@ namespace Field_Analysis.Tests
         }
 
         [Fact]
+        public void BemChebyshev7OnD1GivesFiniteAccurateResult()
+        {
+            using var form = Ui.Open();
+            try
+            {
+                form.Press("rB_dane1");
+                form.Press("radioButton8"); form.Press("Helmholtz_MEB");
+                Assert.Equal(4, Form1.Dane.mIntegr);
+                Assert.InRange(form.Num("textBox1b"), 0, 1);
+            }
+            finally { Form1.Dane.mIntegr = 0; }
+        }
+
+        [Fact]
         public void FemAndBemRePlots()
         {
             using var form = Ui.Open();
