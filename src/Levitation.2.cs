@@ -1280,9 +1280,12 @@ namespace Field_Analysis
                                 Fj[3] = 0;
 
                                 Complex[] rxa = forma1.Axb_Gauss(true, Xj, Fj);
-                                A0 = rxa[0];
-                                a1 = rxa[1];
-                                b1 = rxa[2];
+                                // The source is rescaled with the shell's own reaction
+                                // Rsh = -rxa[0]/S1 in place of the solid body's R1.
+                                Complex c1x = (1 - 0.5 * π * i1 * R1) / (1 + 0.5 * π * i1 * rxa[0] / S1);
+                                A0 = rxa[0] * c1x;
+                                a1 = rxa[1] * c1x;
+                                b1 = rxa[2] * c1x;
                                 // XYZ is set to a fixed marker after the first-harmonic shell
                                 // solve. It is read nowhere in this method.
                                 XYZ = 11111;
@@ -1321,8 +1324,10 @@ namespace Field_Analysis
                                 Fj[3] = 0;
 
                                 Complex[] rxa = forma1.Axb_Gauss(true, Xj, Fj);
-                                a2 = rxa[1];
-                                b2 = rxa[2];
+                                // Likewise with Rsh = -rxa[0]/S2 in place of R2.
+                                Complex c2x = (1 - 0.5 * π * i1 * R2) / (1 + 0.5 * π * i1 * rxa[0] / S2);
+                                a2 = rxa[1] * c2x;
+                                b2 = rxa[2] * c2x;
                             }
                         }
 

@@ -44,6 +44,17 @@ namespace Field_Analysis.Tests
         }
 
         [Fact]
+        public void HollowElectricSpheroidForceIsSmoothAcrossAnisotropySweep()
+        {
+            using var form = Ui.Open();
+            Run(form, "rB_LsE", "rB_εµrr", 4, () => { form.Get<NumericUpDown>("No_nUD").Value = 0; form.Get<NumericUpDown>("pN_nUD").Value = 1; });
+            var fm = Y(form, FM);
+            Assert.Equal(5, fm.Length);
+            Assert.All(fm, f => Assert.InRange(f, 0.19, 0.22));
+            Assert.True(fm.Max() / fm.Min() < 1.02, string.Join(" / ", fm));
+        }
+
+        [Fact]
         public void ConductivitySweepRunsFromHalfToOneAndHalfGamma()
         {
             using var form = Ui.Open();
