@@ -684,7 +684,6 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
             Complex p = new Complex(-sigma, w0);
             Complex k0 = P[3];
-            Complex k = k0 * (1 + p * m / eps);
             double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
             double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
             Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
