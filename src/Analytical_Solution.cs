@@ -65,11 +65,11 @@ namespace Field_Analysis
             double pr = (-sigma * eps - (w0 * w0 - sigma * sigma) * m) * u_z;
             double pim = (-2 * sigma * w0 * m + w0 * eps) * u_z;
             // This is the principal complex square root written out by hand. With pom = 1/sqrt(2),
-            // it gives sqrt((|z| + pr)/2) + i*sqrt((|z| - pr)/2) for z = pr + i*pim, so the
-            // imaginary part is never negative. Example: pr = -3, pim = 4 gives |z| = 5 and gamma
+            // it gives sqrt((|z| + pr)/2) + i*sign(pim)*sqrt((|z| - pr)/2) for z = pr + i*pim.
+            // Example: pr = -3, pim = 4 gives |z| = 5 and gamma
             // = 1 + 2i, and (1 + 2i)^2 = -3 + 4i. The same construction recurs wherever gamma or g
             // is built.
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim* pim + pr* pr) + pr), Math.Sqrt(Math.Sqrt(pim* pim + pr* pr) - pr))*pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim* pim + pr* pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim* pim + pr* pr) - pr))*pom;
       
             for (int n = 0; n < N; n++)
             {
@@ -92,7 +92,7 @@ namespace Field_Analysis
                             // the real part before the same square root. Since beta_x >= 0 and
                             // grows like n^2, higher terms get a larger Re(g) and decay faster in
                             // x.
-                            Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
+                            Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
                             // (e^{g(x-b)} + e^{-g(x+b)}) / (1 - e^{-2gb}) is cosh(gx)/sinh(gb)
                             // multiplied through by e^{-gb}. For |x| <= b every exponent has a
                             // non-positive real part, so large g*b does not overflow. The n = 0
@@ -154,7 +154,7 @@ namespace Field_Analysis
                 // Unlike Az, beta_x here is divided by u and carries no u_z factor, because u_z
                 // enters through sqrt(u_z) in nu.
                 double beta_x = 4.0 * Math.PI * Math.PI *  m1 * m1 / period / period / u;
-                Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
+                Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
                 Complex nu, q;
                 Complex suma_In = new Complex(0, 0);
                     nu = g * Math.Sqrt(u_z) / Math.Pow(b, alfa) / (0.5 * alfa +1);
@@ -232,7 +232,7 @@ namespace Field_Analysis
             for (int m1 = 0; m1 < N; m1++)
             {
                 double beta_x = 4.0 * Math.PI * Math.PI * m1 * m1 / period / period / u;
-                Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
+                Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
                 Complex nu, q, exp_a, exp_b;
                 Complex suma_In = new Complex(0, 0);
 
@@ -292,7 +292,7 @@ namespace Field_Analysis
 
             double pr = -sigma * eps - (w0 * w0 - sigma * sigma) * m;
             double pim = -2 * sigma * w0 * m + w0 * eps;
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex ze = new Complex(0, 0);
 
 
@@ -335,7 +335,7 @@ namespace Field_Analysis
 
             double pr = -sigma * eps - (w0 * w0 - sigma * sigma) * m;
             double pim = -2 * sigma * w0 * m + w0 * eps;
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex ze = new Complex(0, 0);
 
             double alfa;
@@ -471,7 +471,7 @@ namespace Field_Analysis
             for (int n = 1; n < N; n++)
             {
                 double beta_x = 4 * (u_z / u) * Math.PI * Math.PI * n * n / a / a;
-                Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
+                Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
                 // There is no sin(cx) == 0 guard here. With xs = 0 the sinc becomes 0/0.
                 su += 2.0 * u_z * (k / a) * 2.0 * Math.PI * n / a * (Math.Sin(Math.PI * n * xs / a) / (Math.PI * n * xs / a)) * Math.Sin(2*Math.PI * n * y / a) * (Fun.ExpC(g * (x - b)) + Fun.ExpC(-g * (x + b))) / g / (1 - Fun.ExpC(-2 * g * b));
             }
@@ -507,7 +507,7 @@ namespace Field_Analysis
             Complex k = k0 * (1 + p * m / eps);
             double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
             double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex su = new Complex(0, 0);
 
             // This is the TE term of Hy, written as sinh(gamma*x)/sinh(gamma*b) without the
@@ -518,7 +518,7 @@ namespace Field_Analysis
                 
 
                 double beta_x = 4 * (u_z / u) * Math.PI * Math.PI * n * n / a / a;
-                Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) *pom;
+                Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) *pom;
                 // The minus sign between the exponentials gives sinh(gx)/sinh(gb), the x
                 // derivative of the cosh form in Az, up to the factor g that cancels against Az's
                 // 1/g.
@@ -589,7 +589,7 @@ namespace Field_Analysis
             Complex k = k0 * (1 + p * m / eps);
             double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
             double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex su = new Complex(0, 0);
 
             su = Fun.dI(0, 0, gamma * r, 0.0000001, 15) / Fun.dI(0, 0, gamma * b, 0.0000001, 15) / 2.0 ;
@@ -643,7 +643,7 @@ namespace Field_Analysis
             Complex k = k0 * (1 + p * m / eps);
             double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
             double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex su = new Complex(0, 0);
 
             for (int n = 1; n < N; n++)
@@ -686,7 +686,7 @@ namespace Field_Analysis
             Complex k0 = P[3];
             double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
             double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex su = new Complex(0, 0);
 
             su = Fun.I(0, 0, gamma * r, 0.0000001, 15) / Fun.dI(0, 0, gamma * b, 0.0000001, 15)/2.0;
@@ -795,7 +795,7 @@ namespace Field_Analysis
 
             Complex p = new Complex(-sigma, w0);
 
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
 
             // (1 + e^{-2*gamma*b})/(1 - e^{-2*gamma*b}) is coth(gamma*b), written with decaying
             // exponentials. As b grows it tends to 1.
@@ -808,7 +808,7 @@ namespace Field_Analysis
                 {
 
                     double beta_x = 4 * (u_z / u) * Math.PI * Math.PI * n * n / a / a;
-                    Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
+                    Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
                     // The n-th term is weighted by sinc^2(cx), so harmonics fall off at least like
                     // 1/n^2 on top of coth(g*b)/g.
                     sum += 2 * p * (u_z * (1 + Fun.ExpC(-2 * g * b)) / (1 - Fun.ExpC(-2 * g * b)) / a / g) * (Math.Sin(cx) * Math.Sin(cx) / cx / cx);
@@ -883,7 +883,7 @@ namespace Field_Analysis
 
             Complex p = new Complex(-sigma, w0);
 
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex sum = p * u_z * (1 + Fun.ExpC(-2 * gamma * b)) / 1.0 / (1 - Fun.ExpC(-2 * gamma * b)) / a / gamma; // TE10
 
 
@@ -891,7 +891,7 @@ namespace Field_Analysis
             {
                 double cx = Math.PI * n * xs / a;
                 double beta_x = 4 * (u_z / u) * Math.PI * Math.PI * n * n / a / a;
-                Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
+                Complex g = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) + (pr + beta_x)), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + (pr + beta_x) * (pr + beta_x)) - (pr + beta_x))) * pom;
                 sum += 2 * p * (u_z * (1 + Fun.ExpC(-2 * g * b)) / (1 - Fun.ExpC(-2 * g * b)) / a / g) * (Math.Sin(cx) * Math.Sin(cx) / cx / cx);
             }
 
@@ -921,7 +921,7 @@ namespace Field_Analysis
             double pr = (-sigma * eps - (w0 * w0 - sigma * sigma) * m) * u_z;
             double pim = (-2 * sigma * w0 * m + w0 * eps) * u_z;
 
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
 
             return gamma * (1 + Fun.ExpC(-2 * gamma * b)) / (1 - Fun.ExpC(-2 * gamma * b)) / a / eps;
         }
@@ -994,7 +994,7 @@ namespace Field_Analysis
 
             Complex p = new Complex(-sigma, w0);
 
-            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
+            Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
 
 
             Complex In = Fun.I(0, 0, gamma * b, 0.0000001, 15) / Fun.dI(0, 0, gamma * b, 0.0000001, 15);

@@ -248,9 +248,8 @@ namespace Field_Analysis
                 j = 0;
                 m = 1;
 
-                // The loop stops only when a term drops below 1e-50; terms of an asymptotic series
-                // begin to grow after about |2z| of them, so a small |z| in this branch may never
-                // reach that bound.
+                // Terms of an asymptotic series begin to grow after about |2z| of them, so each
+                // loop stops there at the latest, at its smallest term.
                 do
                 {
                     j += 1;
@@ -259,7 +258,7 @@ namespace Field_Analysis
                     i = apy1 * m;
                     f1 = f1 + i;
 
-                } while (i.Magnitude > 1.0E-50);
+                } while (i.Magnitude > 1.0E-50 && j < 2 * z.Magnitude);
 
                 // The e^z part is added to the second e^−z series, whose phase factor depends on
                 // the half-plane in which z lies.
@@ -278,7 +277,7 @@ namespace Field_Analysis
                     i = apy1 * m;
                     ii = ii + i;
 
-                } while (i.Magnitude > 1.0E-50);
+                } while (i.Magnitude > 1.0E-50 && j < 2 * z.Magnitude);
 
                 if ((-Math.PI / 2 < z.Phase) && (z.Phase < (3.0 / 2) * Math.PI)) I1 = I1 + ii * ExpC(-z + i1 * (v + 0.50) * Math.PI);
                 else I1 = I1 + ii * ExpC(-z - i1 * (v + 0.50) * Math.PI);
@@ -364,6 +363,7 @@ namespace Field_Analysis
             Complex I1 = new Complex(0, 0);
             int j;
 
+            if (z.Magnitude <= Limit) return I(f, v, z, error, Limit) * ExpC(-z);
             f1 = 1;
             apy1 = 1;
             j = 0;
@@ -377,7 +377,7 @@ namespace Field_Analysis
                 i = apy1 * m;
                 f1 = f1 + i;
 
-            } while (i.Magnitude > 1.0E-50);
+            } while (i.Magnitude > 1.0E-50 && j < 2 * z.Magnitude);
 
             I1 = f1;
             ii = 1;
@@ -393,7 +393,7 @@ namespace Field_Analysis
                 i = apy1 * m;
                 ii = ii + i;
 
-            } while (i.Magnitude > 1.0E-50);
+            } while (i.Magnitude > 1.0E-50 && j < 2 * z.Magnitude);
 
             if ((-Math.PI / 2 < z.Phase) && (z.Phase < (3.0 / 2) * Math.PI)) I1 = I1 + ii * ExpC((-2.00) * z + i1 * (v + 0.50) * Math.PI);
             else I1 = I1 + ii * ExpC((-2.00) * z - i1 * (v + 0.50) * Math.PI);
@@ -448,11 +448,11 @@ namespace Field_Analysis
                 do
                 {
                     j += 1;
-                    apy1 = apy1 / ((-2) * z * j);
+                    apy1 = apy1 / (2 * z * j);
                     m = m * (v * v - ((j - 0.5) * (j - 0.5)));
                     i = apy1 * m;
                     f1 = f1 + i;
-                } while (i.Magnitude > 1.0E-50);
+                } while (i.Magnitude > 1.0E-50 && j < 2 * z.Magnitude);
                 // Large-argument form K_v(z) ≈ √(π/2z)·e^(−z)·Σ, combined with the z^f scaling.
                 K0 = f1 * Fun.PowC(z, f - (1.0 / 2.0)) * Fun.ExpC(-z) * Math.Sqrt(Math.PI / 2.00);
             }
@@ -543,6 +543,7 @@ namespace Field_Analysis
             Complex i, m, f1, apy1;
             Complex K0 = new Complex(0, 0);
             int j;
+            if (z.Magnitude <= Limit) return K(f, v, z, error, Limit) * ExpC(z);
             f1 = 1.0;
             apy1 = 1.0;
             j = 0;
@@ -550,14 +551,14 @@ namespace Field_Analysis
             do
             {
                 j += 1;
-                apy1 = apy1 / ((-2) * z * j);
+                apy1 = apy1 / (2 * z * j);
                 m = m * (v * v - ((j - 0.5) * (j - 0.5)));
                 i = apy1 * m;
                 f1 = f1 + i;
             }
-            while (i.Magnitude > 1.0E-100);
+            while (i.Magnitude > 1.0E-100 && j < 2 * z.Magnitude);
             // The factor ExpC(−z·0) is 1, so this is K scaled by e^z; the loop stops below 1e-100,
-            // a tighter bound than in K.
+            // a tighter bound than in K, or at its smallest term.
             K0 = f1 * Fun.PowC(z, f - (1.0 / 2.0)) * Fun.ExpC(-z * 0) * Math.Sqrt(Math.PI / 2.00);
             return K0;
         }

@@ -116,7 +116,7 @@ namespace Field_Analysis
                     PleR = 3;
                     break;
                 case 3:
-                    PleR = (15 * z)/2;
+                    PleR = 15 * z;
                     break;
                 case 4:
                     PleR = (105 * z * z - 15) / 2;
@@ -255,7 +255,7 @@ namespace Field_Analysis
                     PleR = 1.5 * l + (-3 * z * z * z + 5 * z) / (z * z - 1) / (z * z - 1);
                     break;
                 case 3:
-                    PleR = 7.5 * z * l - (10 * z * z * z * z - 15 * z * z + 3) / (z * z - 1) / (z * z - 1);
+                    PleR = 7.5 * z * l - (15 * z * z * z * z - 25 * z * z + 8) / (z * z - 1) / (z * z - 1);
                     break;
                 case 4:
                     PleR = 0.25 * (105 * z * z - 15) * l - (52.5 * z * z * z * z * z - 95 * z * z * z + 40.5 * z) / (z * z - 1) / (z * z - 1);

@@ -113,9 +113,7 @@ namespace Field_Analysis
             var ω = 2 * Math.PI * f;
             var k0x = (-λ * μ - ((ω * ω) - λ * λ) * μ0) * μ2;      // re(k*2)
             var k0y = (-2 * λ * ω * μ0 + ω * μ) * μ2;              // im(k*2)
-            // Unlike Levitation.s2 the imaginary part is never sign-corrected, so this k matches
-            // that one only when k0y ≥ 0.
-            var k = new Complex(sqrt_05 * Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) + k0x), sqrt_05 * Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) - k0x));
+            var k = new Complex(sqrt_05 * Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) + k0x), (k0y < 0 ? -1 : 1) * sqrt_05 * Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) - k0x));
 
            
             // FS picks the kernel pair stored in the shared fields w and dw; an FS other than 0, 1

@@ -88,9 +88,9 @@ namespace Field_Analysis
             double w1 = 2 * Math.PI * k;
             double bs = -@as * as1 - (w1 * w1 - @as * @as) * cb;
             double z = -2 * @as * w1 * cb + w1 * as1;
-            // Complex square root of bs + i*z written out by components; the imaginary part is
-            // always non-negative, so the sign of z is not carried into it.
-            Complex rg1 = new Complex(Math.Sqrt(Math.Sqrt(z * z + bs * bs) + bs), Math.Sqrt(Math.Sqrt(z * z + bs * bs) - bs)) * ra;
+            // Complex square root of bs + i*z written out by components; the imaginary part
+            // takes the sign of z.
+            Complex rg1 = new Complex(Math.Sqrt(Math.Sqrt(z * z + bs * bs) + bs), (z < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(z * z + bs * bs) - bs)) * ra;
             // Mass-type term: diagonal entries get 2/24 and off-diagonal entries 1/24 of this
             // product, the usual linear-triangle mass pattern.
             Complex ui1 = rg1 * rg1 * r / 24;
@@ -156,7 +156,7 @@ namespace Field_Analysis
             double bs = (-@as * as1 - (w1 * w1 - @as * @as) * cb) * sb;                 // sb -> wpływ na charakter obiektu
             double z = (-2 * @as * w1 * cb + w1 * as1) * sb;
             Complex sa = new Complex(ra * Math.Sqrt(Math.Sqrt(z * z + bs * bs) + bs), 
-                                     ra * Math.Sqrt(Math.Sqrt(z * z + bs * bs) - bs));
+                                     (z < 0 ? -1 : 1) * ra * Math.Sqrt(Math.Sqrt(z * z + bs * bs) - bs));
             Complex ui1 = sa * sa * r / 24; 
             Complex[,] c = new Complex[4, 4];
             for (int u = 1; u <= 3; u++) {

@@ -64,6 +64,29 @@ namespace Field_Analysis.Tests
         }
 
         [Fact]
+        public void DampingAboveConductivity_FdmFemAndBemFollowTheory()
+        {
+            using var form = Ui.Open();
+            form.Set("DGV1", 9, "1e+9");                                     // 1/T = 1e9: Im(Г²) < 0
+            form.Press("Helmholtz_MRS");
+            Assert.InRange(form.Num("tB2"), 0, 0.05);                        // phase error of FDM to theory
+            form.Press("Helmholtz_MEB");
+            Assert.InRange((form.Cx("textBox3") / form.Cx("textBox4") - 1).Magnitude, 0, 0.03);
+            form.Press("rB_NH"); form.Press("Helmholtz_MES");
+            form.Get<ComboBox>("cB_MES").SelectedItem = "phase"; Application.DoEvents();
+            Assert.All(form.Y("chartFEM", 0).Zip(form.Y("chartFEM", 1), (a, b) => Math.IEEERemainder(a - b, 360)), d => Assert.InRange(d, -1, 1));
+        }
+
+        [Fact]
+        public void BemAt15GHzUsesTheLargeArgumentKernel()
+        {
+            using var form = Ui.Open();
+            form.Set("DGV1", 4, "15e+9");                                    // |k·r| above the limit 20 of K
+            form.Press("Helmholtz_MEB");
+            Assert.InRange(form.Num("textBox1b"), 0, 5);
+        }
+
+        [Fact]
         public void BemOptionsPickKernelRuleAndShownMatrix()
         {
             using var form = Ui.Open();

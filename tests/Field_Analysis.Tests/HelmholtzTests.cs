@@ -66,6 +66,12 @@ namespace Field_Analysis.Tests
             }
             var jdS = form.Cx("tB_jdS");
             Assert.Equal(1, jdS.Real, 6); Assert.True(Math.Abs(jdS.Imaginary) < 1e-6, Text(form, "tB_jdS"));
+
+            Assert.True(AnswerOk(form, () => form.Press("rB_inverse_T")));
+            form.Set("DGV1", 9, "1e+7");                           // 1/T up to 1e7: the electric energy term counts
+            form.Press("Helmholtz_Solution");
+            s1 = form.Y("chartSolution", 1); s2 = form.Y("chartSolution", 2);
+            foreach (var i in new[] { 10, 100 }) Assert.Equal(s1[i], s2[i], 1e-3 * s1[i]);
         }
 
         [Fact]
