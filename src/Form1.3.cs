@@ -169,7 +169,8 @@ namespace Field_Analysis
             StreamReader SR = new StreamReader(openFileDialog1.FileName);
 
             // The buffer holds twice the grid rows plus room for the fixed settings lines; a file
-            // with more lines than this overruns the array and the read stops in the catch below.
+            // with more lines than this overruns the array and the read stops in the catch below,
+            // which closes the file.
             string[] chara = new string[2*(D.RowCount + 40 + 2+2+2+2)];
 
             int k = 0;            
@@ -192,7 +193,7 @@ namespace Field_Analysis
 
 
             catch (Exception exc)
-                 {MessageBox.Show(exc.Message);}
+                 {SR.Close(); MessageBox.Show(exc.Message);}
             
 
             string ch_LT = "";
@@ -201,8 +202,9 @@ namespace Field_Analysis
             for (int k1 = 0; k1 < k; k1++)
             {
                     // Grid rows are stored as label/value pairs, so row k1 takes lines 2·k1 and
-                    // 2·k1+1; with 5 rows, lines 0 to 9 fill the grid.
-                    if (k1 < D.RowCount)
+                    // 2·k1+1; with 5 rows, lines 0 to 9 fill the grid. A shorter file leaves the
+                    // rows it lacks as they were.
+                    if (k1 < D.RowCount && 2 * k1 + 1 < k)
                         {
                             D[0,k1].Value = chara[2*k1];
                             D[1, k1].Value = chara[2 * k1 + 1].Trim();

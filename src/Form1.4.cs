@@ -271,10 +271,10 @@ namespace Field_Analysis
                 A_MRSo = Axb_Gauss(false, A2, B2);
             }
             Array.Resize(ref A_MRS, N1 + 1);
-            // When both schemes are selected, war = 0.5 gives their mean. Otherwise the sum relies
+            // When both schemes are run, war = 0.5 gives their mean. Otherwise the sum relies
             // on the scheme that was not run adding nothing.
             double war = 1.0;
-            if (cB_MRSav.Checked) war = 0.5;
+            if (cB_MRSav.Checked || cB_MRSi.Checked && cB_MRSo.Checked) war = 0.5;
             for (int i = 1; i <= N1; i++)
             {
                 A_MRS[i] = war * (A_MRSi[i] + A_MRSo[i]);
@@ -633,8 +633,10 @@ namespace Field_Analysis
             dataGridView10[0, no - 1].ErrorText = "max error of phase";
             double x1, y1;
             Complex CMES, Ctheor;
-            // cB_x and cB_y hold fractions of xo and b1. Double.Parse uses the current culture and
-            // throws on text that is not a number.
+            // cB_x and cB_y hold fractions of xo and b1, read in the current culture; a text that
+            // is not a number there is replaced by the middle of the slot, 0,5 and 0.
+            if (!Double.TryParse(cB_x.Text, out x1)) cB_x.Text = "0,5";
+            if (!Double.TryParse(cB_y.Text, out y1)) cB_y.Text = "0";
             x1 = Double.Parse(cB_x.Text) * par[0];
             y1 = Double.Parse(cB_y.Text) * par[1];
             CMES = MES.A_local_MES(x1, y1, par, A_MES);

@@ -149,8 +149,10 @@ namespace Field_Analysis
                 }
             }
 
-            // The combo boxes hold fractions of the slot size, scaled by par[0] and par[1].
-            // Double.Parse uses the current culture and throws on text that is not a number.
+            // The combo boxes hold fractions of the slot size, scaled by par[0] and par[1], read in
+            // the current culture; a text that is not a number there is replaced by 0,5 and 0.
+            if (!Double.TryParse(cBx.Text, out x)) cBx.Text = "0,5";
+            if (!Double.TryParse(cBy.Text, out y)) cBy.Text = "0";
             ZR = new Metoda_Elementów_Brzegowych.typPotential_A_inside(MEB.A_local_MEB).Invoke((Double.Parse(cBx.Text)) * par[0], (Double.Parse(cBy.Text)) * par[1], A_MEB, B1, U, V, par);
             // If no radio button is checked, fA keeps whatever delegate it held from an earlier
             // run.
@@ -184,7 +186,7 @@ namespace Field_Analysis
             // display the magnetic vector potential on the internal grid  ---------------------------------------------
             for (i = 0; i < N; i++)
             {
-                dataGridView3[0, i].Value = B2[i].ToString("G5");
+                dataGridView3[0, i].Value = A_MEB[i].ToString("G5");
             }
             dataGridView3.Columns[0].HeaderCell.Value = " Magnetic vector potential Az";
             // One analytical value is stored per element midpoint, matching A_MEB index for index.

@@ -116,6 +116,8 @@ namespace Field_Analysis
             if (par[16] == 1 && rB_F.Checked == true) { cB_exp.Text = "0"; }
             // double.Parse uses the current culture. A text such as "0,5" is read as one half only
             // where the comma is the decimal separator.
+            // A text that is not a number there is replaced by 0, as for code 1.
+            if (par[16] == 0 && !double.TryParse(cB_exp.Text, out coeff_pow)) { cB_exp.Text = "0"; }
             if (par[16] == 0) { coeff_pow = double.Parse(cB_exp.Text); }  
 
             if (rB_F.Checked == true || rB_T_1.Checked == true || rB_harm.Checked == true || rB_εµrr.Checked == true || rB_εµθθ.Checked == true || rB_gamma.Checked == true || rB_stab.Checked == true || rB_hight.Checked == true)
@@ -565,15 +567,13 @@ namespace Field_Analysis
                  if (cB_ΔF.Checked == true) { Wykres_wektory(chartLev, "ΔF", 10, wykres_x, wykres_yΔF, false); }
                  if (cB_error.Checked == true) { Wykres_wektory(chartLev, "error", 10, wykres_x, wykres_yERROR, false); }
 
-                 // These rows report index kN. With refinement on, kN is not the last index, so
-                 // they show the point kpσ*kNo steps before γmax.
-                 dGV2[0, 0].Value = "γ max ="; dGV2[1, 0].Value = wykres_x[kN].ToString()+" MS/m";
-                dGV2[0, 1].Value = "FL + FP ="; dGV2[1, 1].Value = wykres_yFL[kN];
-                dGV2[0, 2].Value = "FN ="; dGV2[1, 2].Value = wykres_yN[kN];
-                dGV2[0, 3].Value = "FM ="; dGV2[1, 3].Value = wykres_yM[kN];
-                dGV2[0, 4].Value = "FM + ΔF ="; dGV2[1, 4].Value = wykres_yMΔF[kN];
-                dGV2[0, 5].Value = "ΔF ="; dGV2[1, 5].Value = wykres_yΔF[kN];
-                dGV2[0, 6].Value = "ErrorF ="; dGV2[1, 6].Value = (wykres_yMΔF[kN] - wykres_yFL[kN] - wykres_yN[kN]).ToString("G5");
+                 dGV2[0, 0].Value = "γ max ="; dGV2[1, 0].Value = wykres_x[k_kN].ToString()+" MS/m";
+                dGV2[0, 1].Value = "FL + FP ="; dGV2[1, 1].Value = wykres_yFL[k_kN];
+                dGV2[0, 2].Value = "FN ="; dGV2[1, 2].Value = wykres_yN[k_kN];
+                dGV2[0, 3].Value = "FM ="; dGV2[1, 3].Value = wykres_yM[k_kN];
+                dGV2[0, 4].Value = "FM + ΔF ="; dGV2[1, 4].Value = wykres_yMΔF[k_kN];
+                dGV2[0, 5].Value = "ΔF ="; dGV2[1, 5].Value = wykres_yΔF[k_kN];
+                dGV2[0, 6].Value = "ErrorF ="; dGV2[1, 6].Value = (wykres_yMΔF[k_kN] - wykres_yFL[k_kN] - wykres_yN[k_kN]).ToString("G5");
              }
 
              if (rB_hight.Checked == true && cB_rel.Checked == true)

@@ -607,7 +607,7 @@ namespace Field_Analysis
         private void rB_LcH1_Click(object sender, EventArgs e)
         {
             //---------------------------
-            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = false;
+            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = cB_1_T.Checked = false;
             //---------------------------
             DGV1[0, 0].Value = "  R = ";
             // Cylindrical preset: the rows mean something other than in the rectangle cases (R,
@@ -677,7 +677,7 @@ namespace Field_Analysis
         private void rB_LcH2_Click(object sender, EventArgs e)
         {
             //---------------------------
-            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = false;
+            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = cB_1_T.Checked = false;
             //---------------------------
             DGV1[0, 0].Value = "  R = ";
             DGV1[1, 0].Value = "0,005";

@@ -11,7 +11,7 @@ namespace Field_Analysis
             // Unchecking these boxes first fires their CheckedChanged handlers, which write the
             // stashed values back into the grid; they must run before the preset values below, or
             // the restore would overwrite them. A box that is already unchecked raises no event.
-            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = false;
+            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = cB_1_T.Checked = false;
             // Row layout shared by every preset: 0 R, 1 wr, 2 h, 3 field amplitude, 4 f, 5 ε, 6 γ,
             // 7 and 8 µ components, 9 1/T, 10 to 12 coefficients, 13 and 14 spare or εθθ, 15 Mv,
             // 16 mode. The stash handlers below index these rows directly.
@@ -72,7 +72,7 @@ namespace Field_Analysis
         {
             // Same ordering reason as in rB_Lb1_Click: clear the stash boxes before writing new
             // values.
-            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = false;
+            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = cB_1_T.Checked = false;
             DGV1[0, 0].Value = "  R = ";
             DGV1[1, 0].Value = "5e-3";
             DGV1[0, 1].Value = " wr ∈ [0,1) = ";
@@ -118,7 +118,7 @@ namespace Field_Analysis
         }
         private void rB_Lb3_Click(object sender, EventArgs e)
         {
-            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = false;
+            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = cB_1_T.Checked = false;
             DGV1[0, 0].Value = "  R = ";
             DGV1[1, 0].Value = "5e-3";
             DGV1[0, 1].Value = " wr ∈ [0,1) = ";
@@ -168,7 +168,7 @@ namespace Field_Analysis
         /// </summary>
         private void rB_LbM_Click(object sender, EventArgs e)
         {
-            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = false;
+            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = cB_1_T.Checked = false;
             DGV1[0, 0].Value = "  R = ";
             DGV1[1, 0].Value = "1e-2";
             DGV1[0, 1].Value = " wr ∈ [0,1) = ";
@@ -214,7 +214,7 @@ namespace Field_Analysis
         }
         private void rB_LsM_Click(object sender, EventArgs e)
         {
-            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = false;
+            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = cB_1_T.Checked = false;
             DGV1[0, 0].Value = "  R = ";
             DGV1[1, 0].Value = "1e-2";
             DGV1[0, 1].Value = " wr ∈ [0,1) = ";
@@ -264,7 +264,7 @@ namespace Field_Analysis
         /// </summary>
         private void rB_LbE_Click(object sender, EventArgs e)
         {
-            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = false;
+            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = cB_1_T.Checked = false;
             DGV1[0, 0].Value = "  R = ";
             DGV1[1, 0].Value = "2,0e-2";
             DGV1[0, 1].Value = " wr ∈ [0,1) = ";
@@ -310,7 +310,7 @@ namespace Field_Analysis
         }
         private void rB_LsE_Click(object sender, EventArgs e)
         {
-            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = false;
+            cB_C0.Checked = cB_C1.Checked = cB_C2.Checked = cB_C3.Checked = cB_1_T.Checked = false;
             DGV1[0, 0].Value = "  R = ";
             DGV1[1, 0].Value = "2,0e-2";
             DGV1[0, 1].Value = " wr ∈ [0,1) = ";

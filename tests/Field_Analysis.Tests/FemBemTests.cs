@@ -61,6 +61,8 @@ namespace Field_Analysis.Tests
             var meb = form.Y("chartBEM", 0); var teor = form.Y("chartBEM", 1);
             Assert.Equal(44, meb.Length); Assert.Equal(44, teor.Length);
             Assert.InRange(meb.Zip(teor, (a, b) => Math.Abs(a - b)).Max(), 0, 0.02 * teor.Max());
+            var A = form.Get<DataGridView>("dataGridView3");                // the solved potential, as plotted
+            Assert.All(Enumerable.Range(0, 44), i => Assert.Equal(meb[i], Ui.Cx((string)A[0, i].Value).Magnitude, 1e-4 * meb[i]));
         }
 
         [Fact]
@@ -179,6 +181,11 @@ namespace Field_Analysis.Tests
                 Assert.InRange((form.Cx("textBox3") / form.Cx("textBox4") - 1).Magnitude, 0, 0.03);
                 Assert.InRange((form.Cx("textBox14") - 1).Magnitude, 0, 0.03);
             }
+            form.Get<ComboBox>("cBx").Text = "0.9";                          // not a number here: the middle 0,5 / 0
+            form.Press("Helmholtz_MEB");
+            Assert.True(form.Get<Button>("Helmholtz_MEB").Enabled);
+            Assert.Equal(("0,5", "0,45"), (form.Get<ComboBox>("cBx").Text, form.Get<ComboBox>("cBy").Text));
+            Assert.InRange((form.Cx("textBox14") - 1).Magnitude, 0, 0.03);
         }
 
         [Fact]
@@ -192,6 +199,11 @@ namespace Field_Analysis.Tests
                 form.Press("Helmholtz_MES");
                 Assert.InRange((form.Cx("textBox12") / form.Cx("textBox11") - 1).Magnitude, 0, 0.03);
             }
+            form.Get<ComboBox>("cB_y").Text = "0.25";                        // not a number here: y = 0
+            form.Press("Helmholtz_MES");
+            Assert.True(form.Get<Button>("Helmholtz_MES").Enabled);
+            Assert.Equal(("0,9", "0"), (form.Get<ComboBox>("cB_x").Text, form.Get<ComboBox>("cB_y").Text));
+            Assert.InRange((form.Cx("textBox12") / form.Cx("textBox11") - 1).Magnitude, 0, 0.03);
         }
 
         [Fact]

@@ -99,6 +99,19 @@ namespace Field_Analysis.Tests
         }
 
         [Fact]
+        public void AShortFileFillsOnlyTheRowsItHolds()
+        {
+            using var form = Ui.Open();
+            var g = form.Get<DataGridView>("DGV1");
+            var row1 = (g[0, 1].Value, g[1, 1].Value);
+            Directory.CreateDirectory(Dir);
+            File.WriteAllLines(Path.Combine(Dir, "short.txt"), new[] { " h = ", "0,2", " a = " });
+            Through(form, "openFileDialog1", "short.txt", "Open", () => form.Press("bREAD"));
+            Assert.Equal((" h = ", "0,2"), (g[0, 0].Value, g[1, 0].Value));
+            Assert.Equal(row1, (g[0, 1].Value, g[1, 1].Value));
+        }
+
+        [Fact]
         public void EverySettingChangedFromItsDefaultIsReadBackIntoAFreshWindow()
         {
             string state;

@@ -256,6 +256,12 @@ namespace Field_Analysis.Tests
                     .Concat(g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value)).ToArray();
             }
             Assert.Equal(Run(false), Run(true));
+
+            using var form = Ui.Open();                            // both schemes without the average box: their mean
+            form.Press("rB_dane1"); form.Press("Helmholtz_MRS");
+            var mean = Text(form, "tB1");
+            form.Press("cB_MRSi"); form.Press("cB_MRSo"); form.Press("cB_MRSav"); form.Press("Helmholtz_MRS");
+            Assert.Equal(mean, Text(form, "tB1"));
         }
     }
 }

@@ -138,8 +138,10 @@ namespace Field_Analysis.Tests
             Assert.Equal("5e+5", Cell(form, "dGV_hidden", 4));
             form.Press("cB_C1"); form.Press("cB_1_T");
             Assert.Equal("5", Cell(form, "DGV1", 10)); Assert.Equal("5e+5", Cell(form, "DGV1", 9));
+            form.Press("cB_1_T");
             form.Press("rB_Lb1");   // a preset unchecks the boxes first, then writes its own values
-            Assert.False(form.Get<CheckBox>("cB_C0").Checked || form.Get<CheckBox>("cB_C2").Checked || form.Get<CheckBox>("cB_C3").Checked);
+            Assert.False(form.Get<CheckBox>("cB_C0").Checked || form.Get<CheckBox>("cB_C2").Checked || form.Get<CheckBox>("cB_C3").Checked || form.Get<CheckBox>("cB_1_T").Checked);
+            Assert.Equal("0", Cell(form, "DGV1", 9));
             Assert.Equal("0,5", Cell(form, "DGV1", 3)); Assert.Equal("1e+1", Cell(form, "DGV1", 10));
         }
 

@@ -96,6 +96,10 @@ namespace Field_Analysis.Tests
             Assert.Equal("Forces [mN] / [ f / fmax ]^2,1", YTitle(form));
             Near(new[] { 0, 7.2314 * Math.Pow(2, 2.1), 30.571 }, Y(form, 0), 0.01);
             Near(new[] { 0, 5.5386 * Math.Pow(2, 2.1), 22.714 }, Y(form, 1), 0.01);
+            form.Get<ComboBox>("cB_exp").Text = "2.1";                          // not a number here: the exponent is 0
+            form.Press("Levitation");
+            Assert.True(form.Get<Button>("Levitation").Enabled);
+            Assert.Equal("Forces [mN] / [ f / fmax ]^0", YTitle(form));
         }
 
         [Fact]
