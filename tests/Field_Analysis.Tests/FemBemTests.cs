@@ -86,6 +86,12 @@ namespace Field_Analysis.Tests
             form.Set("DGV1", 4, "15e+9");                                    // |k·r| above the limit 20 of K
             form.Press("Helmholtz_MEB");
             Assert.InRange(form.Num("textBox1b"), 0, 5);
+            try
+            {
+                form.Press("radioButton3");                                  // the I₀·K₀ kernel: I past its limit too
+                Assert.InRange(form.Num("textBox1b"), 0, 100);
+            }
+            finally { Form1.Dane.fSolution = 1; }
         }
 
         [Fact]
