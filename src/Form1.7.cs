@@ -118,7 +118,6 @@ namespace Field_Analysis
             // where the comma is the decimal separator.
             // A text that is not a number there is replaced by 0, as for code 1.
             if (par[16] == 0 && !double.TryParse(cB_exp.Text, out coeff_pow)) { cB_exp.Text = "0"; }
-            if (par[16] == 0) { coeff_pow = double.Parse(cB_exp.Text); }  
 
             if (rB_F.Checked == true || rB_T_1.Checked == true || rB_harm.Checked == true || rB_εµrr.Checked == true || rB_εµθθ.Checked == true || rB_gamma.Checked == true || rB_stab.Checked == true || rB_hight.Checked == true)
             {
