@@ -11,7 +11,7 @@ namespace Field_Analysis
          /// Chart series find their area and legend by name, so keep ChartArea1 and Legend1
          /// matching.
          /// </summary>
-         private void InitializeComponentPart2()
+         private void InitializeLevitationWaveTheoryPages()
             {
 				
 				label20.Location = new System.Drawing.Point(720, 588);

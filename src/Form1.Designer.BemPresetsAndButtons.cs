@@ -18,7 +18,7 @@ namespace Field_Analysis
         /// <summary>
         /// Ends each control's initialization and resumes form layout, so it should be called last.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeBemPresetsAndButtons()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -11,8 +11,8 @@ namespace Field_Analysis
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Creates every control up front; setup then continues in InitializeComponentPart2, Part3
-        /// and Part4.
+        /// Creates every control up front; setup then continues in InitializeLevitationWaveTheoryPages,
+        /// InitializeFdmFemBemPages and InitializeBemPresetsAndButtons.
         /// </summary>
         private void InitializeComponent()
         {
@@ -1142,9 +1142,9 @@ namespace Field_Analysis
             this.rB_unitSI.Click += new System.EventHandler(this.rB_unitSI_Click);
 
             this.label20.AutoSize = true;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializeLevitationWaveTheoryPages();
+            InitializeFdmFemBemPages();
+            InitializeBemPresetsAndButtons();
         }
     }
 }
