@@ -41,10 +41,10 @@ namespace Field_Analysis
             double xs = P[2];
 
             
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             double f = P[4];
@@ -120,10 +120,10 @@ namespace Field_Analysis
             double period = P[1];
             double xs = P[2];
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
             double alfa, mi, m_eps;
 
@@ -203,10 +203,10 @@ namespace Field_Analysis
             double period = P[1];
             double xs = P[2];
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
             double alfa, mi, m_eps;
 
@@ -286,7 +286,7 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
 
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
             double sigma = P[9];
 
@@ -323,9 +323,9 @@ namespace Field_Analysis
 
 
             double f = P[4];
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             if (f == 0)
@@ -446,10 +446,10 @@ namespace Field_Analysis
            
             
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             double f = P[4];
@@ -491,10 +491,10 @@ namespace Field_Analysis
 
 
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             double f = P[4];
@@ -532,7 +532,7 @@ namespace Field_Analysis
         {
             
             // eps here is 8.854e-12 * P[5], the same value Az calls m. It is not P[6].
-            double eps = 8.854187817e-012 * P[5];
+            double eps = Form1.Dane.ε0 * P[5];
             Complex Ef = new Complex(0, 0);
 
             Ef = Ez(x, y, P);
@@ -542,8 +542,8 @@ namespace Field_Analysis
 
         public Complex em(double x, double y, double[] P)
         {
-            double mi = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double mi = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double Hxm, Hym;
             Complex HX, HY;
             HX = Hx(x, y, P);
@@ -573,10 +573,10 @@ namespace Field_Analysis
 
 
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             double f = P[4];
@@ -627,10 +627,10 @@ namespace Field_Analysis
 
 
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             double f = P[4];
@@ -671,10 +671,10 @@ namespace Field_Analysis
 
 
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             double f = P[4];
@@ -730,7 +730,7 @@ namespace Field_Analysis
         public Complex r_ee_circ(double r, double fi, double[] P)
         {
 
-            double eps = 8.854187817e-012 * P[5];
+            double eps = Form1.Dane.ε0 * P[5];
             
             Complex Ef = new Complex(0, 0);
 
@@ -741,8 +741,8 @@ namespace Field_Analysis
 
         public Complex r_em_circ(double r, double fi, double[] P)
         {
-            double mi = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double mi = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double Hxm, Hym;
             Complex HX, HY;
             HX = Hr_circ(r, fi, P);
@@ -777,10 +777,10 @@ namespace Field_Analysis
 
 
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             double f = P[4];
@@ -867,10 +867,10 @@ namespace Field_Analysis
 
 
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             if (f == 0)
@@ -908,9 +908,9 @@ namespace Field_Analysis
             double pom = Math.Sqrt(1 / 2.0);
             double b = P[0];
             double a = P[1];
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             if (f == 0)
@@ -976,10 +976,10 @@ namespace Field_Analysis
 
 
 
-            double m = 8.854187817e-012 * P[5];
+            double m = Form1.Dane.ε0 * P[5];
             double eps = P[6];
-            double u = 4 * Math.PI * 0.0000001 * P[7];
-            double u_z = 4 * Math.PI * 0.0000001 * P[8];
+            double u = Form1.Dane.µ0 * P[7];
+            double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
             double f = P[4];

@@ -57,11 +57,9 @@ namespace Field_Analysis
             // =====================
             e1 = par[3];
             g = par[4];
-            // par[5] is scaled by the vacuum permittivity, 8.854187817e-12 F/m.
-            q = par[5] * (8.854187817 / 1e12);
+            q = par[5] * Dane.ε0;
             h = par[6];
-            // par[8] is scaled by the vacuum permeability, 4*pi*1e-7 H/m.
-            r = par[8] * (1.2566370614359172 / 1e6);
+            r = par[8] * Dane.µ0;
             s = par[9];
             // K1 = -s + i*2*pi*g, so g enters as a frequency and s as the real damping part.
             Complex K1 = new Complex(-s, 2 * Math.PI * g);

@@ -47,7 +47,7 @@ namespace Field_Analysis
             /// Vacuum constants in SI units, 4π·1e-7 H/m and about 8.854e-12 F/m.
             /// </summary>
             public const double µ0 = 1.2566370614359173e-06;                    // permbility of vacum 
-            public const double ε0 = (8.854187816999999e-12);                   // permitivity of vacum
+            public const double ε0 = 8.854187817e-12;                   // permitivity of vacum
         }
 
         #endregion

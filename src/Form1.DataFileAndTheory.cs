@@ -430,7 +430,7 @@ namespace Field_Analysis
                    L     = par[2], // L 
                    h     = par[3], // h 
                    f     = par[4], // f
-                   εr    = 8.854187816999999E-12 * par[5];  // εr   8.854187817E-12
+                   εr    = Dane.ε0 * par[5];  // εr   8.854187817E-12
             double μr       = par[6];
             double γ        = par[9];
 

@@ -69,7 +69,7 @@ namespace Field_Analysis
             Complex j1j2j3;
             // a and u are the steps in x and y. eps is the relative permittivity times the vacuum
             // value, and Mi and Mio are relative permeabilities times 4*pi*1e-7.
-            xo = par[0]; a = xo / (Nm - 1); b1 = par[1]; u = b1 / (Nn - 1); d1 = par[2]; sigma = par[3]; eps = 8.854187817e-12 * par[5]; sigma2 = par[6]; Mi = 1.2566370614359173e-6 * par[7]; Mio = 1.2566370614359173e-6 * par[8];
+            xo = par[0]; a = xo / (Nm - 1); b1 = par[1]; u = b1 / (Nn - 1); d1 = par[2]; sigma = par[3]; eps = Dane.ε0 * par[5]; sigma2 = par[6]; Mi = Dane.µ0 * par[7]; Mio = Dane.µ0 * par[8];
             // j1 = -alfa + j*beta, with beta = 2*pi*f, is the complex frequency used in both
             // system matrices.
             alfa = par[9]; beta = 2 * Math.PI * par[4]; j1 = new Complex(-alfa, beta);

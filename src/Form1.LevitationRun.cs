@@ -637,7 +637,7 @@ namespace Field_Analysis
                  chartLev.Series["tangent"].Points.Clear();
                  // The tangent constant depends on the shape code: code 2 uses par[7], the others
                  // use par[5]. It is then scaled by par[3]*par[10]*l_b³ and by 1000 for mN.
-                 double Fγ = 8.854187817e-12 * (1.0 - 1.0 / par[5]); if ((int)par[16] == 2) { Fγ = 795774.7154594767 * (1.0 - 1.0 / par[7]); }
+                 double Fγ = Dane.ε0 * (1.0 - 1.0 / par[5]); if ((int)par[16] == 2) { Fγ = 795774.7154594767 * (1.0 - 1.0 / par[7]); }
                  Fγ *= 1000.0 * par[3] * par[10] * Math.PI * l_b * l_b * l_b;
                  // The tangent runs from x = -1 at zero to x = -0.5 at half of Fγ.
                  chartLev.Series["tangent"].Points.AddXY(-1, 0); chartLev.Series["tangent"].Points.AddXY(-1.0/2.0, 0.5 * Fγ);
@@ -698,7 +698,7 @@ namespace Field_Analysis
                  chartLev.Series["tangent"].Points.Clear(); chartLev.Series["tangent"].Points.AddXY(0, 0);
                  // Hmg is half the radius in mm. Shape code 3 uses par[5] and the others par[7],
                  // as the mirror of the relative-height tangent.
-                 double Hmg = 0.5 * (par[0] * 1000.0); double temp3 = ((int)par[16] == 3) ? 8.854187817e-12 * (1.0 - 1.0 / par[5]) : 795774.7154594767 * (1.0 - 1.0 / par[7]); temp3 *= Hmg * (par[3] * par[10]) * Math.PI * par[0] * par[0];
+                 double Hmg = 0.5 * (par[0] * 1000.0); double temp3 = ((int)par[16] == 3) ? Dane.ε0 * (1.0 - 1.0 / par[5]) : 795774.7154594767 * (1.0 - 1.0 / par[7]); temp3 *= Hmg * (par[3] * par[10]) * Math.PI * par[0] * par[0];
                  chartLev.Series["tangent"].Points.AddXY(Hmg, temp3);
              }
 

@@ -22,7 +22,7 @@ namespace Field_Analysis
             double b = P[0];
             double а = P[1];
             double f = P[2];
-            double e0 = 8.854187816999999e-12;
+            double e0 = Form1.Dane.ε0;
             double e02 = P[3];
             double jp1 = P[10];
             double jp2 = P[11];
@@ -32,7 +32,7 @@ namespace Field_Analysis
             double eps0 = eps;
             double epsT = eps;
             double sigma = P[6];
-            double u0 = 1.2566370614359173e-6;
+            double u0 = Form1.Dane.µ0;
             double mu = u0 * P[7];       //не относительная
             double mu0 = mu;
             double muT = mu;

@@ -33,10 +33,10 @@ namespace Field_Analysis
             var f1 = P[4];
             // σ is P[5] scaled by the vacuum permittivity and μ0, μ2 are P[7], P[8] scaled by the
             // vacuum permeability, so P carries relative values.
-            var σ = 8.854187816999999E-12 * P[5];
+            var σ = Form1.Dane.ε0 * P[5];
             var μ = P[6];
-            var μ0 = 1.2566370614359173E-06 * P[7]; // wpz - w próżni
-            var μ2 = 1.2566370614359173E-06 * P[8]; // przenikalność magnetyczna wzorcowa
+            var μ0 = Form1.Dane.µ0 * P[7]; // wpz - w próżni
+            var μ2 = Form1.Dane.µ0 * P[8]; // przenikalność magnetyczna wzorcowa
             var λ = P[9];
 
 

@@ -76,10 +76,10 @@ namespace Field_Analysis
             double j = P[11];
             double m = P[12];
             double ω = P[4];
-            double k = 8.854187816999999E-12 * P[5];
+            double k = Form1.Dane.ε0 * P[5];
             double n = P[6];
-            double o = 1.2566370614359173E-06 * P[7];
-            double p = 1.2566370614359173E-06 * P[8];
+            double o = Form1.Dane.µ0 * P[7];
+            double p = Form1.Dane.µ0 * P[8];
             double q = P[9];
             double v = 2 * π * ω;
             var u = new Complex(-q, v);
@@ -95,7 +95,7 @@ namespace Field_Analysis
             if (P[16] == -1)
             {
                 b = P[1];
-                φ = Math.PI / 2 * f * i * a * a * b / 1.2566370614359173E-06;
+                φ = Math.PI / 2 * f * i * a * a * b / Form1.Dane.µ0;
             }
             if (P[16] == 0)
             {
@@ -108,10 +108,10 @@ namespace Field_Analysis
                 var k2 = 2 * n1;
                 // s2 is the propagation constant of the surrounding medium, built from the vacuum
                 // constants only. It carries no conductivity term.
-                var w2 = -(v * v - q * q) * 8.854187816999999E-12 * 1.2566370614359173E-06;
-                var r2 = -2 * q * v * 8.854187816999999E-12 * 1.2566370614359173E-06;
+                var w2 = -(v * v - q * q) * Form1.Dane.ε0 * Form1.Dane.µ0;
+                var r2 = -2 * q * v * Form1.Dane.ε0 * Form1.Dane.µ0;
                 var s2 = new Complex(Math.Sqrt(Math.Sqrt(r2 * r2 + w2 * w2) + w2), (r2 < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(r2 * r2 + w2 * w2) - w2)) * sqrt_05;
-                var ω2 = 1.2566370614359173E-06;
+                var ω2 = Form1.Dane.µ0;
                 var uj0v = new Complex(1, 0);
                 var uj0v1 = new Complex(1, 0);
                 if ((s * a).Magnitude < 1000)
@@ -184,7 +184,7 @@ namespace Field_Analysis
                     {
                         // The (1 − exp(−2·s.Real·a)) / s.Real factor tends to 2a as s.Real goes to
                         // 0. At s.Real = 0 exactly it evaluates as 0/0.
-                        φ += Math.PI * (2 * k3 + 1) * (2 * k3 + 3) * (μ[k3] * μ[k3 + 1]) * γ[k3, k3 + 1] * Math.Pow(a, 2 * k3 + 1) * Math.Pow(p / 1.2566370614359173E-06, 2) * (-u * n) * (1 - Math.Exp(-2 * s.Real * a)) / s / s.Real;
+                        φ += Math.PI * (2 * k3 + 1) * (2 * k3 + 3) * (μ[k3] * μ[k3 + 1]) * γ[k3, k3 + 1] * Math.Pow(a, 2 * k3 + 1) * Math.Pow(p / Form1.Dane.µ0, 2) * (-u * n) * (1 - Math.Exp(-2 * s.Real * a)) / s / s.Real;
                     }
                 }
             }
@@ -204,9 +204,9 @@ namespace Field_Analysis
             double c = P[3];
             double c0 = P[10];
             double ω = P[4];
-            double k = 8.854187816999999E-12 * P[5];
+            double k = Form1.Dane.ε0 * P[5];
             double n = P[6];
-            double p = 1.2566370614359173E-06 * P[8];
+            double p = Form1.Dane.µ0 * P[8];
             double q = P[9];
             double v = 2 * π * ω;
             var u = new Complex(-q, v);
@@ -298,9 +298,9 @@ namespace Field_Analysis
             double c = P[3];
             double c0 = P[10];
             double ω = P[4];
-            double k = 8.854187816999999E-12 * P[5];
+            double k = Form1.Dane.ε0 * P[5];
             double n = P[6];
-            double p = 1.2566370614359173E-06 * P[8];
+            double p = Form1.Dane.µ0 * P[8];
             double q = P[9];
             double v = 2 * π * ω;
             var u = new Complex(-q, v);
@@ -319,7 +319,7 @@ namespace Field_Analysis
             // The first factor equals 1/μ0 − 1/μ, half of which is the magnetic contrast. The
             // factor (k − ε0) is the electric contrast. Both vanish when the material matches
             // vacuum.
-            return Math.PI * (0.5 * (795774.7154594767 - 1 / p) * (Ψ1ρ * Complex.Conjugate(Ψ1ρ) - Ψ1y * Complex.Conjugate(Ψ1y)) + 0.5 * (k - 8.854187816999999E-12) * (Ψ1ρ2 * Complex.Conjugate(Ψ1ρ2) - Ψ1y2 * Complex.Conjugate(Ψ1y2))) * ρ;
+            return Math.PI * (0.5 * (795774.7154594767 - 1 / p) * (Ψ1ρ * Complex.Conjugate(Ψ1ρ) - Ψ1y * Complex.Conjugate(Ψ1y)) + 0.5 * (k - Form1.Dane.ε0) * (Ψ1ρ2 * Complex.Conjugate(Ψ1ρ2) - Ψ1y2 * Complex.Conjugate(Ψ1y2))) * ρ;
         }
 
         public Complex FN(double x,double y,double[] P)
@@ -389,10 +389,10 @@ namespace Field_Analysis
             double j = P[11];
             double m = P[12];
             double ω = P[4];
-            double k = 8.854187816999999E-12 * P[5];
+            double k = Form1.Dane.ε0 * P[5];
             double n = P[6];
-            double o = 1.2566370614359173E-06 * P[7];
-            double p = 1.2566370614359173E-06 * P[8];
+            double o = Form1.Dane.µ0 * P[7];
+            double p = Form1.Dane.µ0 * P[8];
             double q = P[9];
             double v = 2 * π * ω;
             var u = new Complex(-q, v);
@@ -404,7 +404,7 @@ namespace Field_Analysis
                 b = P[1];
                 // The heating of the long cylinder falls as 1/n, so a zero conductivity in P[6]
                 // gives infinity.
-                ph = Math.PI * f * f * s.Real * a * b / n / 1.2566370614359173E-06 / 1.2566370614359173E-06;
+                ph = Math.PI * f * f * s.Real * a * b / n / Form1.Dane.µ0 / Form1.Dane.µ0;
             }
             if (P[16] == 0)
             {
@@ -413,10 +413,10 @@ namespace Field_Analysis
                 var μ2 = p;
                 var n1 = Math.Sqrt(μ2 / μ1);
                 var k2 = 2 * n1;
-                var w2 = -(v * v - q * q) * 8.854187816999999E-12 * 1.2566370614359173E-06;
-                var r2 = -2 * q * v * 8.854187816999999E-12 * 1.2566370614359173E-06;
+                var w2 = -(v * v - q * q) * Form1.Dane.ε0 * Form1.Dane.µ0;
+                var r2 = -2 * q * v * Form1.Dane.ε0 * Form1.Dane.µ0;
                 var s2 = new Complex(Math.Sqrt(Math.Sqrt(r2 * r2 + w2 * w2) + w2), (r2 < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(r2 * r2 + w2 * w2) - w2)) * sqrt_05;
-                ph = Math.PI * a * b * n * (μ2 * μ2 / 1.2566370614359173E-06 / 1.2566370614359173E-06) * (u * s2 / s) * Complex.Conjugate(u * s2 / s) * (1 - Math.Exp(-2 * s.Real * a)) / 2 / s.Real * (i * i * Fun.I(0, n1 - 1, s2 * a, err, Ltd) * Complex.Conjugate(Fun.I(0, n1 - 1, s2 * a, err, Ltd)) + j * j * Fun.I(0, k2 - 1, s2 * a, err, Ltd) * Complex.Conjugate(Fun.I(0, k2 - 1, s2 * a, err, Ltd)));
+                ph = Math.PI * a * b * n * (μ2 * μ2 / Form1.Dane.µ0 / Form1.Dane.µ0) * (u * s2 / s) * Complex.Conjugate(u * s2 / s) * (1 - Math.Exp(-2 * s.Real * a)) / 2 / s.Real * (i * i * Fun.I(0, n1 - 1, s2 * a, err, Ltd) * Complex.Conjugate(Fun.I(0, n1 - 1, s2 * a, err, Ltd)) + j * j * Fun.I(0, k2 - 1, s2 * a, err, Ltd) * Complex.Conjugate(Fun.I(0, k2 - 1, s2 * a, err, Ltd)));
             }
             var γ = new double[5];
             γ[1] = 4 / 3.0;
@@ -439,7 +439,7 @@ namespace Field_Analysis
                 }
                 // The exponential term is multiplied by 0, so this factor is always 1, the
                 // thick-body limit. The division by |s|² fails when s is zero.
-                ph *= Math.PI * n * u * Complex.Conjugate(u) * (p * p / 1.2566370614359173E-06 / 1.2566370614359173E-06) * (1 - 0 * Math.Exp(-2 * s.Real * a)) / s.Real / s.Magnitude / s.Magnitude;
+                ph *= Math.PI * n * u * Complex.Conjugate(u) * (p * p / Form1.Dane.µ0 / Form1.Dane.µ0) * (1 - 0 * Math.Exp(-2 * s.Real * a)) / s.Real / s.Magnitude / s.Magnitude;
             }
             return ph;
         }
@@ -465,10 +465,10 @@ namespace Field_Analysis
             double j = P[11];
             double m = P[12];
             double ω = P[4];
-            double k = 8.854187816999999E-12 * P[5];
+            double k = Form1.Dane.ε0 * P[5];
             double n = P[6];
-            double o = 1.2566370614359173E-06 * P[7];
-            double p = 1.2566370614359173E-06 * P[8];
+            double o = Form1.Dane.µ0 * P[7];
+            double p = Form1.Dane.µ0 * P[8];
             double q = P[9];
             double v = 2 * π * ω;
             var u = new Complex(-q, v);
@@ -478,7 +478,7 @@ namespace Field_Analysis
             if (P[16] == -1)
             {
                 b = P[1];
-                ph = Math.PI * f * f * s.Real * a * b / n / 1.2566370614359173E-06 / 1.2566370614359173E-06;
+                ph = Math.PI * f * f * s.Real * a * b / n / Form1.Dane.µ0 / Form1.Dane.µ0;
             }
             if (P[16] == 0)
             {
@@ -487,10 +487,10 @@ namespace Field_Analysis
                 var μ2 = p;
                 var n1 = Math.Sqrt(μ2 / μ1);
                 var k2 = 2 * n1;
-                var w2 = -(v * v - q * q) * 8.854187816999999E-12 * 1.2566370614359173E-06;
-                var r2 = -2 * q * v * 8.854187816999999E-12 * 1.2566370614359173E-06;
+                var w2 = -(v * v - q * q) * Form1.Dane.ε0 * Form1.Dane.µ0;
+                var r2 = -2 * q * v * Form1.Dane.ε0 * Form1.Dane.µ0;
                 var s2 = new Complex(Math.Sqrt(Math.Sqrt(r2 * r2 + w2 * w2) + w2), (r2 < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(r2 * r2 + w2 * w2) - w2)) * sqrt_05;
-                ph = Math.PI * a * b * (μ2 / 1.2566370614359173E-06 / 1.2566370614359173E-06) * (u / s).Real * s2 * Complex.Conjugate(s2) * (i * i * Fun.I(0, n1 - 1, s2 * a, err, Ltd) * Complex.Conjugate(Fun.I(0, n1 - 1, s2 * a, err, Ltd)) + j * j * Fun.I(0, k2 - 1, s2 * a, err, Ltd) * Complex.Conjugate(Fun.I(0, k2 - 1, s2 * a, err, Ltd)));
+                ph = Math.PI * a * b * (μ2 / Form1.Dane.µ0 / Form1.Dane.µ0) * (u / s).Real * s2 * Complex.Conjugate(s2) * (i * i * Fun.I(0, n1 - 1, s2 * a, err, Ltd) * Complex.Conjugate(Fun.I(0, n1 - 1, s2 * a, err, Ltd)) + j * j * Fun.I(0, k2 - 1, s2 * a, err, Ltd) * Complex.Conjugate(Fun.I(0, k2 - 1, s2 * a, err, Ltd)));
             }
             var γ = new double[5];
             γ[1] = 4 / 3.0;
@@ -513,7 +513,7 @@ namespace Field_Analysis
                 }
                 // This uses Re(u/s) as the surface-impedance factor in place of the volume factor
                 // n·|u|²/(s.Real·|s|²) used in PγV_inf.
-                ph *= Math.PI * (u / s).Real * (p / 1.2566370614359173E-06 / 1.2566370614359173E-06);
+                ph *= Math.PI * (u / s).Real * (p / Form1.Dane.µ0 / Form1.Dane.µ0);
             }
             return ph;
         }

@@ -102,9 +102,9 @@ namespace Field_Analysis
             var b = P[1];
             var d = P[2];
             var f = P[4];
-            var μ0 = 8.854187816999999E-12 * P[5];
+            var μ0 = Form1.Dane.ε0 * P[5];
             var μ = P[6];
-            var μ2 = 1.2566370614359173E-06 * P[8];
+            var μ2 = Form1.Dane.µ0 * P[8];
             var λ = P[9];
 
             if (f == 0)

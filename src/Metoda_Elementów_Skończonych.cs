@@ -67,8 +67,8 @@ namespace Field_Analysis
             double qa = (b + e + f) / 3;
             // Weight falls as a power of the mean x coordinate of the triangle, scaled by the
             // inverse vacuum permeability and P[7].
-            double wa = Math.Pow((sa + qa) / sa, -UP) / 1.2566370614359173e-06 / P[7];
-            double xa = Math.Pow((sa + qa) / sa, -UP) / 1.2566370614359173e-06 / P[8];            
+            double wa = Math.Pow((sa + qa) / sa, -UP) / Form1.Dane.µ0 / P[7];
+            double xa = Math.Pow((sa + qa) / sa, -UP) / Form1.Dane.µ0 / P[8];            
             a[1, 1] = xa * n * n + wa * df * df;
             a[1, 2] = xa * n * dm + wa * df * db;
             a[1, 3] = xa * n * dk + wa * df * de;
@@ -81,7 +81,7 @@ namespace Field_Analysis
 
             double ra = Math.Sqrt(0.5);
             double k  = P[4];
-            double cb = 8.854187816999999e-12 * P[5];
+            double cb = Form1.Dane.ε0 * P[5];
             double as1 = P[6];
             double @as = P[9];
             if (k == 0) k = fmin;
@@ -111,7 +111,7 @@ namespace Field_Analysis
             double f = 0, b = 0, e = 0, m = 0, o = 0, p = 0, r;                     // Współrzędne wierzchołków elementu i współrzędne punktu obserwacji
             int t = (int)P[12], v = (int)P[13];
             double g = P[0], w = P[1], s = P[2], G = P[20], H = P[21], IB = P[22];
-            double sb = 1.2566370614359173e-06 * P[8];                              // Wsp. określjący lub nie wypadkowe pole magnetyczne wewnątrz obiektu             
+            double sb = Form1.Dane.µ0 * P[8];                              // Wsp. określjący lub nie wypadkowe pole magnetyczne wewnątrz obiektu             
             double UP = P[8] / P[7];                                                // Wspolczynnik zwiazany z namagnesowaniem
             int al = 1,
                 ak = 1 + v,
@@ -147,7 +147,7 @@ namespace Field_Analysis
             a[3, 1] = dk * n + UP * de * df; a[3, 2] = dk * dm + UP * de * db;  a[3, 3] = dk * dk + UP * de * de;
             double ra = 1 / Math.Sqrt(2);
             double k  = P[4];
-            double cb = 8.854187816999999e-12 * P[5];
+            double cb = Form1.Dane.ε0 * P[5];
             double as1 = P[6];
             double @as = P[9];
             if (k == 0) k = fmin;
@@ -252,7 +252,7 @@ namespace Field_Analysis
             int IC = (int)P[24], ID = (int)P[25];
             int t1 = (int)P[12], v1 = (int)P[13];
             double K = P[21], r1 = P[3];  
-            double cb = 8.854187816999999e-12 * P[5];
+            double cb = Form1.Dane.ε0 * P[5];
             double as1 = P[6], @as = P[9];   
             double w = 2 * Math.PI * P[4];
             Complex bs = new Complex(-@as, w);
@@ -280,8 +280,8 @@ namespace Field_Analysis
             int IC = (int)P[24], ID = (int)P[25];
             int t1 = (int)P[12], v1 = (int)P[13];
             double K = P[21], r1 = P[3];
-            double cb = 8.854187816999999e-12 * P[5];
-            double as1 = P[6], sb = 1.2566370614359173e-06 * P[8];  
+            double cb = Form1.Dane.ε0 * P[5];
+            double as1 = P[6], sb = Form1.Dane.µ0 * P[8];  
             double @as =       P[9], w = 2 * Math.PI * P[4];
             Complex bs = new Complex(-@as, w);
             // As in Wektor_W, with an extra factor of the permeability sb before dividing by P[2].
