@@ -682,7 +682,6 @@ namespace Field_Analysis
                 f = fmin;
 
             double w0 = 2 * Math.PI * f;
-            Complex p = new Complex(-sigma, w0);
             Complex k0 = P[3];
             double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
             double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
@@ -1506,8 +1505,6 @@ namespace Field_Analysis
             int M = (int)Math.Truncate(1 + P[30] * P[32] / P[31]) * N;
             int lpdx = 0;
             double h1,h2,x,y;
-            double h_x = P[31] / 2.0 / N;
-            double h_y = Math.PI / 2.0 / M;
         
         
             lpdx = 10;
@@ -1543,8 +1540,6 @@ namespace Field_Analysis
             int M = (int)Math.Truncate(1 + P[30] * 9 / 1) * N;
             int lpdx = 0;
             double h1,h2,x,y;
-            double h_x = Δx / 2.0 / N;
-            double h_y = Δy/ 2.0 / M;
         
         
             lpdx = 10;
