@@ -1046,7 +1046,7 @@ namespace Field_Analysis
             Complex Int = new Complex(0, 0);
             Complex Int_old = new Complex(0, 0);
             bool potrzeba_iteracji = false;
-            bool stop;
+            bool changed;
 
             do
             {
@@ -1174,9 +1174,9 @@ namespace Field_Analysis
                 };
                 // The loop continues while the real or imaginary part moved by more than 1e-15. In
                 // practice this tolerance is rarely met, so most calls run to 512 subintervals.
-                stop = Math.Abs(Int.Real-Int_old.Real) > 1.0E-15 || Math.Abs(Int.Imaginary-Int_old.Imaginary) > 1.0E-15;
+                changed = Math.Abs(Int.Real-Int_old.Real) > 1.0E-15 || Math.Abs(Int.Imaginary-Int_old.Imaginary) > 1.0E-15;
                 
-            } while ((stop||potrzeba_iteracji) && il_podprzedz <= 512);
+            } while ((changed||potrzeba_iteracji) && il_podprzedz <= 512);
 
             return Int;
 
@@ -1196,7 +1196,7 @@ namespace Field_Analysis
             Complex Int = new Complex(0, 0);
             Complex Int_old = new Complex(0, 0);
             bool potrzeba_iteracji = false;
-            bool stop;
+            bool changed;
 
             do
             {
@@ -1311,9 +1311,9 @@ namespace Field_Analysis
 
 
                 };
-                stop = Math.Abs(Int.Real - Int_old.Real) > 1.0E-15 || Math.Abs(Int.Imaginary - Int_old.Imaginary) > 1.0E-15;
+                changed = Math.Abs(Int.Real - Int_old.Real) > 1.0E-15 || Math.Abs(Int.Imaginary - Int_old.Imaginary) > 1.0E-15;
 
-            } while ((stop || potrzeba_iteracji) && il_podprzedz <= 512);
+            } while ((changed || potrzeba_iteracji) && il_podprzedz <= 512);
 
             return Int;
 
