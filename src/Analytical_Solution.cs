@@ -714,12 +714,12 @@ namespace Field_Analysis
         {
 
             double eps = P[6];
-            double e_mag;
+            double j_mag;
 
-            Complex E = jz_circ(r, fi, P);
-            e_mag = E.Magnitude;
+            Complex J = jz_circ(r, fi, P);
+            j_mag = J.Magnitude;
 
-            return r*e_mag * e_mag/eps;
+            return r*j_mag * j_mag/eps;
         }
 
         /// <summary>
