@@ -1733,7 +1733,7 @@ namespace Field_Analysis
         {
             Complex Integr = new Complex(0,0);
             double M = 1 + Math.Round(N * P[1] / P[0]);
-            int lpdx = (M > 2147483647) ? Int32.MaxValue:Convert.ToInt32(M);
+            int lpdx = (M > Int32.MaxValue) ? Int32.MaxValue:Convert.ToInt32(M);
             double h1, h2, x, y;
             double h_x = P[0] / N; //szerokosc podprzedz
             double h_y = P[1] / lpdx;
