@@ -27,7 +27,7 @@ namespace Field_Analysis
             double jp1 = P[10];
             double jp2 = P[11];
             double jp3 = P[12];
-            double r0 = P[4];
+            double frequency = P[4];
             double eps = e0 * P[5];
             double eps0 = eps;
             double epsT = eps;
@@ -43,7 +43,7 @@ namespace Field_Analysis
 
             // w is 2π times the value in P[4], so P[4] is used as a frequency in hertz. A zero
             // there would make qw purely real, which is why line 17 replaces it.
-            double w = 2 * π * r0;
+            double w = 2 * π * frequency;
 
             // qw = -s + iw is the complex time factor. Both the induced E fields (-qw times a
             // potential) and the power sums use it.
