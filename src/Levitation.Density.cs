@@ -42,7 +42,7 @@ namespace Field_Analysis
             double s = P[9];
 
             // w is 2π times the value in P[4], so P[4] is used as a frequency in hertz. A zero
-            // there would make qw purely real, which is why line 17 replaces it.
+            // there would make qw purely real, which is why a zero is replaced by fmin above.
             double w = 2 * π * frequency;
 
             // qw = -s + iw is the complex time factor. Both the induced E fields (-qw times a
