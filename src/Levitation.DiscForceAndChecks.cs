@@ -48,7 +48,7 @@ namespace Field_Analysis
             // the sign of Im k follows k0y, so k stays in the right half plane. Example: k0x=0,
             // k0y=2 gives k=1+i.
             var k = new Complex(Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) + k0x), (k0y < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) - k0x)) * (Complex)sqrt_05;
-            Complex B0, B1, B2;
+            Complex B0;
             Complex i2, i3, i4;
 
             i2 = i3 = i4 = new Complex(0, 0);

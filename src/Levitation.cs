@@ -18,9 +18,6 @@ namespace Field_Analysis
         Complex XYZ = new Complex(2, -3.3333);
         byte e = 1;
         int iN = 10;
-        double debugger;
-        Complex[] debuggerVect = new Complex[5];
-        Complex debuggerC = new Complex(0, 0);
 
         /// <summary>
         /// Initialize the class and set parameters for the class calculators of spherical harmonics and supplementary functions to be used in the 
