@@ -47,22 +47,22 @@ namespace Field_Analysis
             // Principal square root of k² = k0x + i·k0y via (sqrt(|k²|+Re)/√2, ±sqrt(|k²|−Re)/√2);
             // the sign of Im k follows k0y, so k stays in the right half plane. Example: k0x=0,
             // k0y=2 gives k=1+i.
-            var k = new Complex(Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) + k0x), (k0y < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) - k0x)) * (Complex)sqrt_05;
+            var k = new Complex(Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) + k0x), (k0y < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) - k0x)) * sqrt_05;
             Complex B0;
             Complex i2, i3, i4;
 
             i2 = i3 = i4 = new Complex(0, 0);
             // B0 normalises the excitation by the value of Fun.I at k·a, so a zero of that value
             // at the disc edge makes B0 infinite or NaN.
-            B0 = (Complex)(P[8] * i0) / k / Fun.I((Complex)0, (Complex)0, k * (Complex)a, err, Ltd);
+            B0 = (P[8] * i0) / k / Fun.I(0, 0, k * a, err, Ltd);
 
-            i2 = (Complex)(0 + 0.5 * f * ρ);
+            i2 = 0 + 0.5 * f * ρ;
             // i3 and i4 differ only in the sign of the 0.5·b term, so i3 − i4 keeps just that term
             // and the Fun.I part cancels.
-            i3 = -ω0 * B0 * Fun.I((Complex)0, (Complex)1, k * (Complex)ρ, err, Ltd) + (Complex)0.5 * ω0 * (Complex)f * (Complex)ρ * (Complex)(0.5 * b);
-            i4 = -ω0 * B0 * Fun.I((Complex)0, (Complex)1, k * (Complex)ρ, err, Ltd) + (Complex)0.5 * ω0 * (Complex)f * (Complex)ρ * (Complex)(-0.5 * b);
+            i3 = -ω0 * B0 * Fun.I(0, 1, k * ρ, err, Ltd) + 0.5 * ω0 * f * ρ * (0.5 * b);
+            i4 = -ω0 * B0 * Fun.I(0, 1, k * ρ, err, Ltd) + 0.5 * ω0 * f * ρ * (-0.5 * b);
           
-            return (Complex)(π / μ0) * (i3 - i4) * System.Numerics.Complex.Conjugate(i2) * (Complex)ρ;
+            return (π / μ0) * (i3 - i4) * Complex.Conjugate(i2) * ρ;
         }
         //-----------------------------------------------------------------------------------------
         // Obliczanie składowej poziomej (r) siły działającej na próbkę metalową:
@@ -84,12 +84,12 @@ namespace Field_Analysis
             }
             if (P[16] == 2)
             {
-                result = (Complex)0;
+                result = 0;
             }
 
             if (P[16] == 3)
             {
-                result = (Complex)0;
+                result = 0;
             }
 
 
