@@ -302,7 +302,7 @@ namespace Field_Analysis
                 {
                     // Each term is the previous one times (z²/4)/(j(j+v)), matching the ratio of
                     // neighbouring terms of Σ(z²/4)^j/(j!Γ(v+j+1)).
-                    apy1 = apy1 * z2 / Convert.ToDouble(j) / (v + Convert.ToDouble(j));
+                    apy1 = apy1 * z2 / j / (v + j);
                     I1 = I1 + apy1;
                     ++j;
                 }
@@ -472,11 +472,11 @@ namespace Field_Analysis
                 for (int g = 0; g < p; g++)
                 {
                     iz += apy1;
-                    apy1 = -apy1 * (0.25 * z * z) / Convert.ToDouble((p - (g + 1))) / Convert.ToDouble((g + 1));
+                    apy1 = -apy1 * (0.25 * z * z) / (p - (g + 1)) / (g + 1);
                 }
                 iz = iz * 0.50 * Fun.PowC((0.50) * z, -p);
                 k = 0;
-                apy1 = Convert.ToDouble(1 / Factorial(p));
+                apy1 = 1 / Factorial(p);
                 modlab = 0;
                 modlef = 0;
                 // modlef starts at H(p) and modlab at H(0), so that each term is weighted by H(k)
