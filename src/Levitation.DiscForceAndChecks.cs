@@ -31,10 +31,10 @@ namespace Field_Analysis
             var f = P[10];
             var i0 = P[3];
             var f1 = P[4];
-            // σ is P[5] scaled by the vacuum permittivity and μ0, μ2 are P[7], P[8] scaled by the
+            // ε is P[5] scaled by the vacuum permittivity and μ0, μ2 are P[7], P[8] scaled by the
             // vacuum permeability, so P carries relative values.
-            var σ = Form1.Dane.ε0 * P[5];
-            var μ = P[6];
+            var ε = Form1.Dane.ε0 * P[5];
+            var σ = P[6];
             var μ0 = Form1.Dane.µ0 * P[7]; // wpz - w próżni
             var μ2 = Form1.Dane.µ0 * P[8]; // przenikalność magnetyczna wzorcowa
             var λ = P[9];
@@ -42,8 +42,8 @@ namespace Field_Analysis
 
             var ω = 2 * π * f1;
             var ω0 = new Complex(-λ, ω);
-            var k0x = (-λ * μ - ((ω * ω) - λ * λ) * σ) * μ2;
-            var k0y = (-2 * λ * ω * σ + ω * μ) * μ2;
+            var k0x = (-λ * σ - ((ω * ω) - λ * λ) * ε) * μ2;
+            var k0y = (-2 * λ * ω * ε + ω * σ) * μ2;
             // Principal square root of k² = k0x + i·k0y via (sqrt(|k²|+Re)/√2, ±sqrt(|k²|−Re)/√2);
             // the sign of Im k follows k0y, so k stays in the right half plane. Example: k0x=0,
             // k0y=2 gives k=1+i.
