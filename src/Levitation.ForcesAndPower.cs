@@ -111,7 +111,7 @@ namespace Field_Analysis
                 var w2 = -(v * v - q * q) * Form1.Dane.ε0 * Form1.Dane.µ0;
                 var r2 = -2 * q * v * Form1.Dane.ε0 * Form1.Dane.µ0;
                 var s2 = new Complex(Math.Sqrt(Math.Sqrt(r2 * r2 + w2 * w2) + w2), (r2 < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(r2 * r2 + w2 * w2) - w2)) * sqrt_05;
-                var ω2 = Form1.Dane.µ0;
+                var μ0 = Form1.Dane.µ0;
                 var uj0v = new Complex(1, 0);
                 var uj0v1 = new Complex(1, 0);
                 if ((s * a).Magnitude < 1000)
@@ -129,7 +129,7 @@ namespace Field_Analysis
                 var ek = -n1 * uj0v / (s * a) + uj0v1;
                 var ek2 = -n1 * uj0v2 / (s2 * a) + uj0v3;
                 var dk2 = -n1 * ik0v2 / (s2 * a) - ik0v3;
-                var l = P[10] / (uj0v * dk2 - ω2 * s / μ2 / s2 * ek * ik0v2);
+                var l = P[10] / (uj0v * dk2 - μ0 * s / μ2 / s2 * ek * ik0v2);
                 var z = new Complex();
                 if ((s * a).Magnitude < 1000)
                 {
@@ -152,7 +152,7 @@ namespace Field_Analysis
                 var uj0v8 = -k2 * uj0v4 / (s * a) + uj0v5;
                 var p3 = -k2 * uj0v6 / (s2 * a) + uj0v7;
                 var sk0 = -k2 * ik0v6 / (s2 * a) - ik0v7;
-                var σ2 = P[11] / (uj0v4 * sk0 - ω2 * s / μ2 / s2 * uj0v8 * ik0v6);
+                var σ2 = P[11] / (uj0v4 * sk0 - μ0 * s / μ2 / s2 * uj0v8 * ik0v6);
                 var λ3 = new Complex();
                 if ((s * a).Magnitude < 1000)
                 {
