@@ -149,20 +149,20 @@ namespace Field_Analysis
                 var ik0v6 = Fun.K(0, k2, s2 * a, err, Ltd);
                 var ik0v7 = Fun.K(0, k2 - 1, s2 * a, err, Ltd);
 
-                var uj0v8 = -k2 * uj0v4 / (s * a) + uj0v5;
-                var p3 = -k2 * uj0v6 / (s2 * a) + uj0v7;
-                var sk0 = -k2 * ik0v6 / (s2 * a) - ik0v7;
-                var σ2 = P[11] / (uj0v4 * sk0 - μ0 * s / μ2 / s2 * uj0v8 * ik0v6);
-                var λ3 = new Complex();
+                var ek_k2 = -k2 * uj0v4 / (s * a) + uj0v5;
+                var ek2_k2 = -k2 * uj0v6 / (s2 * a) + uj0v7;
+                var dk2_k2 = -k2 * ik0v6 / (s2 * a) - ik0v7;
+                var l_k2 = P[11] / (uj0v4 * dk2_k2 - μ0 * s / μ2 / s2 * ek_k2 * ik0v6);
+                var z_k2 = new Complex();
                 if ((s * a).Magnitude < 1000)
                 {
-                    λ3 = σ2 * (uj0v6 * sk0 - p3 * ik0v6);
+                    z_k2 = l_k2 * (uj0v6 * dk2_k2 - ek2_k2 * ik0v6);
                 }
 
                 // Math.Exp(2·s.Real·a) grows with frequency and radius and can overflow to
                 // infinity. A zero s.Real, reached when both the frequency and q are zero, divides
                 // by zero.
-                φ = -0.5 * b * n * (z * Complex.Conjugate(λ3)).Real * (u * Complex.Conjugate(s)).Real * (Math.Exp(2 * s.Real * a) - 1) / 2 / s.Real / s.Magnitude;
+                φ = -0.5 * b * n * (z * Complex.Conjugate(z_k2)).Real * (u * Complex.Conjugate(s)).Real * (Math.Exp(2 * s.Real * a) - 1) / 2 / s.Real / s.Magnitude;
             }
             if (P[16] == 1)
             {
