@@ -307,15 +307,15 @@ namespace Field_Analysis
             var w = (-q * n - (v * v - q * q) * k) * p;
             var r = (-2 * q * v * k + v * n) * p;
             var s = new Complex(Math.Sqrt(Math.Sqrt(r * r + w * w) + w), (r < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(r * r + w * w) - w)) * sqrt_05;
-            var r0 = Fun.I(0, 0, s * a, err, Ltd);
-            var M = P[8] * c / (s * r0);
-            var R = P[8] * c0 / (M * s * r0);
-            var uj1v = Fun.I(0, 0, s * ρ, err, Ltd);
-            var Ψ1ρ = M * s * uj1v * (1 - R * 0.5 * b);
-            var Ψ1y = M * s * uj1v * (1 - R * (-0.5 * b));
-            var ik1v = Fun.I(0, 1, s * ρ, err, Ltd);
-            var Ψ1ρ2 = -u * M * ik1v * (1 - R * 0.5 * b);
-            var Ψ1y2 = -u * M * ik1v * (1 - R * (-0.5 * b));
+            var uj0v = Fun.I(0, 0, s * a, err, Ltd);
+            var M = P[8] * c / (s * uj0v);
+            var R = P[8] * c0 / (M * s * uj0v);
+            var r0 = Fun.I(0, 0, s * ρ, err, Ltd);
+            var Ψ1ρ = M * s * r0 * (1 - R * 0.5 * b);
+            var Ψ1y = M * s * r0 * (1 - R * (-0.5 * b));
+            var r1 = Fun.I(0, 1, s * ρ, err, Ltd);
+            var Ψ1ρ2 = -u * M * r1 * (1 - R * 0.5 * b);
+            var Ψ1y2 = -u * M * r1 * (1 - R * (-0.5 * b));
             // The first factor equals 1/μ0 − 1/μ, half of which is the magnetic contrast. The
             // factor (k − ε0) is the electric contrast. Both vanish when the material matches
             // vacuum.
