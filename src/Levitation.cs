@@ -285,7 +285,7 @@ namespace Field_Analysis
         {
             int kk = 0;
             double u;
-            Complex sum = new Complex(0, 0);
+            Complex term = new Complex(0, 0);
             Complex answer = new Complex(double.NaN, double.NaN);
 
             // Only a non-positive integer γ takes this branch, and only when neither α nor β is a
@@ -303,29 +303,29 @@ namespace Field_Analysis
                 // This branch starts from the second term, (α+1)(β+1)z²/2, and seeds the answer
                 // with z. It applies the common factor αβ once, after the loop, so the ratio loop
                 // never divides by γ + kk, which would be zero.
-                sum = (α + 1) * (β + 1) * z * z / 2;
-                answer = z + sum;
+                term = (α + 1) * (β + 1) * z * z / 2;
+                answer = z + term;
                 // There are two stopping conditions. The loop ends once a term's magnitude drops
                 // to epsFhg or below, or once kk reaches MaxIterFhg, so a series that diverges for
                 // |z| ≥ 1 still ends. The partial sum is then returned without any warning.
-                while (sum.Magnitude > Math.Abs(epsFhg) && kk < MaxIterFhg)
+                while (term.Magnitude > Math.Abs(epsFhg) && kk < MaxIterFhg)
                 {
                     // This is the ratio of successive terms. When u is zero, the term becomes
-                    // zero. Because sum is multiplied by later ratios, it stays zero, and the loop
+                    // zero. Because term is multiplied by later ratios, it stays zero, and the loop
                     // ends on the next check.
                     u = (α + 1 + kk) * (β + 1 + kk);
                     if (u == 0)
                     {
-                        sum = new Complex(0, 0);
+                        term = new Complex(0, 0);
                     }
                     else
                     {
                         // Each new term equals the previous one multiplied by u·z/((2+kk)(kk+1)).
                         // For example, with α = β = 1 and kk = 1, the term is multiplied by
                         // 3·3·z/(3·2) = 1.5z.
-                        sum *= u * z / (2 + kk) / (kk + 1);
+                        term *= u * z / (2 + kk) / (kk + 1);
                     }
-                    answer += sum;
+                    answer += term;
                     kk += 1;
                 }
                 answer *= α * β;
@@ -335,26 +335,26 @@ namespace Field_Analysis
                 kk = 1;
                 // This is the k = 1 term, αβz/γ. If γ is zero, it is reached only when αNegCheck
                 // or βNegCheck is true, and then the result is infinite or NaN.
-                sum = α * β * z / (γ);
+                term = α * β * z / (γ);
                 // The value 1.0f is a float literal, and it is widened to double here. 1.0 is
                 // represented exactly in float, so the k = 0 term is exactly 1.
-                answer = 1.0f + sum;
-                while (sum.Magnitude > Math.Abs(epsFhg) && kk < MaxIterFhg)
+                answer = 1.0f + term;
+                while (term.Magnitude > Math.Abs(epsFhg) && kk < MaxIterFhg)
                 {
                     // When (α+kk) or (β+kk) is zero, the series has terminated. For example, with
                     // α = -2, the term at kk = 2 becomes zero, and the loop stops.
                     u = (α + kk) * (β + kk);
                     if (u == 0)
                     {
-                        sum = new Complex(0, 0);
+                        term = new Complex(0, 0);
                     }
                     else
                     {
                         // This multiplies the previous term by (α+k)(β+k)z/((γ+k)(k+1)), which is
                         // the Pochhammer ratio from term k to term k+1.
-                        sum *= u * z / (γ + kk) / (kk + 1);
+                        term *= u * z / (γ + kk) / (kk + 1);
                     }
-                    answer += sum;
+                    answer += term;
                     kk += 1;
                 }
             }
@@ -384,7 +384,7 @@ namespace Field_Analysis
         {
             int kk = 0;
             double u;
-            Complex sum = new Complex(0, 0);
+            Complex term = new Complex(0, 0);
             Complex answer = new Complex(double.NaN, double.NaN);
            
             bool γNegCheck = (Math.Truncate(γ) == γ && Math.Truncate(γ) <= 0);
@@ -395,23 +395,23 @@ namespace Field_Analysis
                 kk = 1;
                 // The derivative series has its own seed. Its constant term is 1, and its first
                 // term is (α+1)(β+1)z. As in Fhg, the factor αβ is applied after the loop.
-                sum = (α + 1) * (β + 1) * z;
-                answer = 1 + sum;
+                term = (α + 1) * (β + 1) * z;
+                answer = 1 + term;
             
-                while (sum.Magnitude > Math.Abs(epsFhg) && kk < MaxIterFhg)
+                while (term.Magnitude > Math.Abs(epsFhg) && kk < MaxIterFhg)
                 {
                     // The extra factor (kk+2) and the additional division by (kk+1) account for
                     // the power k that differentiating z^k brings down.
                     u = (α + kk + 1) * (β + kk + 1) * (kk + 2);
                     if (u == 0)
                     {
-                        sum = new Complex(0, 0);
+                        term = new Complex(0, 0);
                     }
                     else
                     {
-                        sum *= u * z / (2 + kk) / (kk + 1) / (kk + 1);
+                        term *= u * z / (2 + kk) / (kk + 1) / (kk + 1);
                     }
-                    answer += sum;
+                    answer += term;
                     kk += 1;
                 }
                 answer *= α * β;
@@ -421,23 +421,23 @@ namespace Field_Analysis
                 kk = 1;
                 // The derivative of 1 + αβz/γ + … begins at the constant αβ/γ, so the answer
                 // starts at this term without a leading 1.
-                sum = α * β / γ;
-                answer = sum;
-                while (sum.Magnitude > Math.Abs(epsFhg) && kk < MaxIterFhg)
+                term = α * β / γ;
+                answer = term;
+                while (term.Magnitude > Math.Abs(epsFhg) && kk < MaxIterFhg)
                 {
                     u = (α + kk) * (β + kk) * (kk+1);
                     if (u == 0)
                     {
-                        sum = new Complex(0, 0);
+                        term = new Complex(0, 0);
                     }
                     else
                     {
                         // The term ratio includes (kk+1)/kk to carry the factor k coming from d/dz
                         // z^k. For example, when going from the first term to the second (kk = 1),
                         // the factor is 2/1.
-                        sum *= u * z / (γ + kk) / (kk + 1) / kk;
+                        term *= u * z / (γ + kk) / (kk + 1) / kk;
                     }
-                    answer += sum;
+                    answer += term;
                     kk += 1;
                 }
             }
