@@ -39,7 +39,7 @@ namespace Field_Analysis
             {
                 chartFDM.Series[i].Points.Clear();
             }
-            // The original comment says Normal appearance is needed to save the charts as jpg
+            // Normal appearance is needed to save the charts as jpg
             // files, so it is set before the tab is shown.
             tabControl1.Appearance = TabAppearance.Normal; // jest niezbędne żeby zapisywać wykresy*.jpg.************************
             tabControl1.SelectTab(MRS_wykresy);
