@@ -272,7 +272,7 @@ namespace Field_Analysis
             var ts = DateTime.Now - EstimatedTime;
             // Wall-clock time and Stopwatch time are shown side by side; the Stopwatch uses the
             // high-resolution counter where the platform has one.
-            var ms2 = Convert.ToDouble(ts.TotalMilliseconds);
+            var ms2 = ts.TotalMilliseconds;
             statusStrip1.Items[1].Text = "    Calculation time (DateTime) =  " + ms2.ToString() + "   ms  ";
             statusStrip1.Items[1].BackColor = Color.Aquamarine;
 
@@ -555,7 +555,7 @@ namespace Field_Analysis
             // =========================  TIME  =========================
             // stop the clock & calc the time
             var ts = DateTime.Now - EstimatedTime;
-            var ms = Convert.ToDouble(ts.TotalMilliseconds);
+            var ms = ts.TotalMilliseconds;
             statusStrip1.Items[1].Text = "    Calculation time (DateTime) =  " + ms.ToString() + "   ms  ";
             statusStrip1.Items[1].BackColor = Color.Aquamarine;
             // stop the clock & calc the time

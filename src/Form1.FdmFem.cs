@@ -423,7 +423,7 @@ namespace Field_Analysis
                 (chartFDM.Series[i])["PointWidth"] = "0.25"; // Set PointWidth(0.25 = 25 % of allocated width).
             }
 // CALCULATION TIME 
-            double tim1 = Convert.ToDouble((DateTime.Now - dt1).TotalMilliseconds);
+            double tim1 = (DateTime.Now - dt1).TotalMilliseconds;
             statusStrip1.Items[1].Text = "    Calculation time (DateTime) =  " + tim1.ToString() + "   ms  ";
             statusStrip1.Items[1].BackColor = Color.Aquamarine;
             StopWatch1.Stop();
@@ -670,7 +670,7 @@ namespace Field_Analysis
             chartFEM.Series[0]["PointWidth"] = "0.25";
             Wykres_1D_int(false, chartFEM, 1, A_T, 1, k, tra);
             tra = null;
-            double tim1 = Convert.ToDouble((DateTime.Now - dt1).TotalMilliseconds);
+            double tim1 = (DateTime.Now - dt1).TotalMilliseconds;
             statusStrip1.Items[1].Text = "    Calculation time (DateTime) =  " + tim1.ToString() + "   ms  ";
             statusStrip1.Items[1].BackColor = Color.Aquamarine;
             StopWatch1.Stop();

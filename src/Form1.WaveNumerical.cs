@@ -85,7 +85,7 @@ namespace Field_Analysis
             double minY=-0.1;
             double maxY=1.1;
             int Nt = (int)this.nUD_Nt.Value;                     // liczba podziału czasu t (kolumny macierzy wynikowej wnn)
-            int Nx2 = System.Convert.ToInt32(this.nUD_Nx2.Value);                   // liczba podziału czasu x: 2-połowówka
+            int Nx2 = Convert.ToInt32(this.nUD_Nx2.Value);                   // liczba podziału czasu x: 2-połowówka
             // Nx is kept even so the grid has a node at the centre: with Nx2 = 50, dx = 0.2/100 =
             // 0.002 and column 50 is x = 0.
             int Nx = 2 * Nx2;                                           // czasu x: 1-nas rozważana połówka   
@@ -100,12 +100,12 @@ namespace Field_Analysis
             double condition;                                           // warunek stabilności (>1-niestabilne rozwiązanie np. r=0
             // The value read from DAT[1] just above is replaced here by the slider ratio, giving a
             // in 0..1; a slider at zero makes Ra infinite.
-            anWartWzglX = ((double)(this.tB_a.Value)) / ((double)System.Convert.ToDouble(this.tB_a.Maximum));           // wartość współczynnika .
+            anWartWzglX = ((double)(this.tB_a.Value)) / (Convert.ToDouble(this.tB_a.Maximum));           // wartość współczynnika .
             // DAT[3..6] give the support of the initial shape and velocity as a symmetric interval
             // scaled from pDXP by the slider position.
-            this.DAT[3] = (-pDXP) * ((double)this.tB_function.Value) / ((double)System.Convert.ToDouble(this.tB_function.Maximum));
+            this.DAT[3] = (-pDXP) * ((double)this.tB_function.Value) / (Convert.ToDouble(this.tB_function.Maximum));
             this.DAT[4] = -this.DAT[3];
-            this.DAT[5] = (-pDXP) * ((double)this.tB_derivative.Value) / ((double)System.Convert.ToDouble(this.tB_derivative.Maximum));
+            this.DAT[5] = (-pDXP) * ((double)this.tB_derivative.Value) / (Convert.ToDouble(this.tB_derivative.Maximum));
             this.DAT[6] = -this.DAT[5];
             dt = pDTZP / Nt;                                            // gęstość w czasie
             dx = (pDXP - pDXL) / Nx;                                    // gęstość w przestrzeni
@@ -177,7 +177,7 @@ namespace Field_Analysis
                 {
                     // Maps a coordinate X to a column; with X in the same units as the grid, X = 0
                     // gives column Nx2, the centre. X values outside ±0.1 give an index outside wnn.
-                    Idx[i] = Nx2 + System.Convert.ToInt32(2 * Nx2 * X[i] / (pDXP - pDXL));
+                    Idx[i] = Nx2 + Convert.ToInt32(2 * Nx2 * X[i] / (pDXP - pDXL));
                 }
                 this.chartDW.Titles["t/x"].Text = "time t";
                 for (int k = 0; k <= (Courves.Length - 1); k++) 
@@ -206,7 +206,7 @@ namespace Field_Analysis
                 for (int i = 0; i < TW.Length; i++)
                 {
                     // Maps a moment TW to a row by rounding TW/dt; TW must lie in 0..pDTZP.
-                    Idt[i] = System.Convert.ToInt32(Nt * TW[i] / pDTZP);
+                    Idt[i] = Convert.ToInt32(Nt * TW[i] / pDTZP);
                 }
                 this.chartDW.Titles["t/x"].Text = "coordinate x";
                 for (int k = 0; k <= (Courves.Length - 1); k++) 
@@ -230,7 +230,7 @@ namespace Field_Analysis
             wnn = null;
             // Wall-clock time via DateTime is shown alongside the Stopwatch time for comparison;
             // the DateTime figure includes the chart filling.
-            double ts = System.Convert.ToDouble((System.DateTime.Now - now).TotalMilliseconds);
+            double ts = (System.DateTime.Now - now).TotalMilliseconds;
             this.statusStrip1.Items[1].Text = "    Calculation time (DateTime) =  " + ts.ToString() + "   ms  ";
             this.statusStrip1.Items[1].BackColor = Color.Aquamarine;
             sw.Stop();
