@@ -167,14 +167,14 @@ namespace Field_Analysis
             var py = OdcSrodkaElem[1] + t * 0.5 * W[1] - P_ti[1];
 
             var Rj = Math.Sqrt(px * px + py * py);      // odległość punktu (xi,yi) do (x(t),y(t)) 
-            result = k * (Complex)Rj;
+            result = k * Rj;
 
             // Exact equality with the element midpoint marks the singular self-element; there Rj
             // is 0, so the cosine is skipped and the H term becomes the fixed 0.25.
             if ((P_ti[0] == OdcSrodkaElem[0] && P_ti[1] == OdcSrodkaElem[1]))    // punkt wstawienia należy do brzegu
             {
-                r1 += (w(result) * (Complex)0.5) * (Complex)eb_length;
-                r2 = (Complex)0.25;  // (g. 3.33)
+                r1 += (w(result) * 0.5) * eb_length;
+                r2 = 0.25;  // (g. 3.33)
             }
             else
             {
@@ -182,8 +182,8 @@ namespace Field_Analysis
                 // Divides by Rj, so a collocation point lying on the element but off its midpoint
                 // gives NaN.
                 PRODSKAL = PRODSKAL / Math.Sqrt(Nj[0] * Nj[0] + Nj[1] * Nj[1]) / Rj;   // wsp. cosinusa
-                r1 += (w(result) * (Complex)0.5) * (Complex)eb_length;
-                r2 += (dw(result) * (Complex)0.5) * (Complex)eb_length * k * (Complex)PRODSKAL;
+                r1 += (w(result) * 0.5) * eb_length;
+                r2 += (dw(result) * 0.5) * eb_length * k * PRODSKAL;
             }
 
             return new Complex[] { r1, r2 }; 
@@ -218,7 +218,7 @@ namespace Field_Analysis
                 double[] hg_w = { 0.10122854, 0.22238104, 0.31370664, 0.36268378, 0.36268378, 0.31370664, 0.22238104, 0.10122854 };
 
                 for (int i = 0; i <= 7; i++)
-                    Calka += ((Complex)hg_w[i] * F(FS, hg_x[i], xi, yi, j, X, Y, P));
+                    Calka += (hg_w[i] * F(FS, hg_x[i], xi, yi, j, X, Y, P));
             }
 
 
@@ -228,7 +228,7 @@ namespace Field_Analysis
                 double[] hg_w = { 0.066671344308688, 0.149451349150581, 0.219086362515982, 0.269266719309996, 0.295524224714753, 0.295524224714753, 0.269266719309996, 0.219086362515982, 0.149451349150581, 0.066671344308688 };
 
                 for (int i = 0; i <= 9; i++)
-                    Calka += ((Complex)hg_w[i] * F(FS, hg_x[i], xi, yi, j, X, Y, P));
+                    Calka += (hg_w[i] * F(FS, hg_x[i], xi, yi, j, X, Y, P));
             }
 
 
@@ -242,9 +242,9 @@ namespace Field_Analysis
                     // Meth 2 maps the 15-point rule onto [−1,0] and [0,1] and halves the weights,
                     // doubling the sample density on the element.
                     t = 0.5 * (hg_x[i] - 1);
-                    Calka += ((Complex)(0.5 * hg_w[i]) * F(FS, t, xi, yi, j, X, Y, P));
+                    Calka += ((0.5 * hg_w[i]) * F(FS, t, xi, yi, j, X, Y, P));
                     t = 0.5 * (hg_x[i] + 1);
-                    Calka += ((Complex)(0.5 * hg_w[i]) * F(FS, t, xi, yi, j, X, Y, P));
+                    Calka += ((0.5 * hg_w[i]) * F(FS, t, xi, yi, j, X, Y, P));
                 }
             }
 
@@ -255,7 +255,7 @@ namespace Field_Analysis
                 double[] hg_x = { -0.866247, -0.422519, -0.266635, 0.266635, 0.422519, 0.866247 };
 
                 for (int i = 0; i <= 5; i++)
-                    Calka += ((Complex)0.3333333333333333 * F(FS, hg_x[i], xi, yi, j, X, Y, P));
+                    Calka += (0.3333333333333333 * F(FS, hg_x[i], xi, yi, j, X, Y, P));
             }
 
             if (Meth == 4)
@@ -267,9 +267,9 @@ namespace Field_Analysis
                     // Like Meth 2, the 7-point rule is mapped onto [−1,0] and [0,1] with halved
                     // weights, so its middle node never falls on the collocation point (ln 0).
                     t = 0.5 * (hg_x[i] - 1);
-                    Calka += ((Complex)(0.5 * 0.2857142857142857) * F(FS, t, xi, yi, j, X, Y, P));
+                    Calka += ((0.5 * 0.2857142857142857) * F(FS, t, xi, yi, j, X, Y, P));
                     t = 0.5 * (hg_x[i] + 1);
-                    Calka += ((Complex)(0.5 * 0.2857142857142857) * F(FS, t, xi, yi, j, X, Y, P));
+                    Calka += ((0.5 * 0.2857142857142857) * F(FS, t, xi, yi, j, X, Y, P));
                 }
             }
 
@@ -299,7 +299,7 @@ namespace Field_Analysis
             }
 
             // ===========================
-            A_local = (Complex)0;
+            A_local = 0;
            
             for (int i = 0; i < ILOSC_H; i++)
                 A_local += (-1) * G[i] * A[i] + H[i] * dAdn[i];
