@@ -102,17 +102,17 @@ namespace Field_Analysis
             var b = P[1];
             var d = P[2];
             var f = P[4];
-            var μ0 = Form1.Dane.ε0 * P[5];
-            var μ = P[6];
-            var μ2 = Form1.Dane.µ0 * P[8];
+            var ε = Form1.Dane.ε0 * P[5];
+            var γ = P[6];
+            var μ = Form1.Dane.µ0 * P[8];
             var λ = P[9];
 
             if (f == 0)
                 f = fmin;
           
             var ω = 2 * Math.PI * f;
-            var k0x = (-λ * μ - ((ω * ω) - λ * λ) * μ0) * μ2;      // re(k*2)
-            var k0y = (-2 * λ * ω * μ0 + ω * μ) * μ2;              // im(k*2)
+            var k0x = (-λ * γ - ((ω * ω) - λ * λ) * ε) * μ;      // re(k*2)
+            var k0y = (-2 * λ * ω * ε + ω * γ) * μ;              // im(k*2)
             var k = new Complex(sqrt_05 * Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) + k0x), (k0y < 0 ? -1 : 1) * sqrt_05 * Math.Sqrt(Math.Sqrt(k0y * k0y + k0x * k0x) - k0x));
 
            
@@ -140,7 +140,7 @@ namespace Field_Analysis
 
             }
 
-            Complex result = new Complex (0, 0);
+            Complex kRj = new Complex (0, 0);
             var W = new double[2];
             var Nj = new double[2];
             var P_ti = new double[2];
@@ -167,13 +167,13 @@ namespace Field_Analysis
             var py = OdcSrodkaElem[1] + t * 0.5 * W[1] - P_ti[1];
 
             var Rj = Math.Sqrt(px * px + py * py);      // odległość punktu (xi,yi) do (x(t),y(t)) 
-            result = k * Rj;
+            kRj = k * Rj;
 
             // Exact equality with the element midpoint marks the singular self-element; there Rj
             // is 0, so the cosine is skipped and the H term becomes the fixed 0.25.
             if ((P_ti[0] == OdcSrodkaElem[0] && P_ti[1] == OdcSrodkaElem[1]))    // punkt wstawienia należy do brzegu
             {
-                r1 += (w(result) * 0.5) * eb_length;
+                r1 += (w(kRj) * 0.5) * eb_length;
                 r2 = 0.25;  // (g. 3.33)
             }
             else
@@ -182,8 +182,8 @@ namespace Field_Analysis
                 // Divides by Rj, so a collocation point lying on the element but off its midpoint
                 // gives NaN.
                 PRODSKAL = PRODSKAL / Math.Sqrt(Nj[0] * Nj[0] + Nj[1] * Nj[1]) / Rj;   // wsp. cosinusa
-                r1 += (w(result) * 0.5) * eb_length;
-                r2 += (dw(result) * 0.5) * eb_length * k * PRODSKAL;
+                r1 += (w(kRj) * 0.5) * eb_length;
+                r2 += (dw(kRj) * 0.5) * eb_length * k * PRODSKAL;
             }
 
             return new Complex[] { r1, r2 }; 
