@@ -79,18 +79,18 @@ namespace Field_Analysis
             a[3, 2] = xa * dk * dm + wa * de * db;
             a[3, 3] = xa * dk * dk + wa * de * de;
 
-            double ra = Math.Sqrt(0.5);
-            double k  = P[4];
-            double cb = Form1.Dane.ε0 * P[5];
-            double as1 = P[6];
-            double @as = P[9];
-            if (k == 0) k = fmin;
-            double w1 = 2 * Math.PI * k;
-            double bs = -@as * as1 - (w1 * w1 - @as * @as) * cb;
-            double z = -2 * @as * w1 * cb + w1 * as1;
+            double sqrt_05 = Math.Sqrt(0.5);
+            double frequency  = P[4];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
+            double λ = P[9];
+            if (frequency == 0) frequency = fmin;
+            double w1 = 2 * Math.PI * frequency;
+            double bs = -λ * γ - (w1 * w1 - λ * λ) * ε;
+            double z = -2 * λ * w1 * ε + w1 * γ;
             // Complex square root of bs + i*z written out by components; the imaginary part
             // takes the sign of z.
-            Complex rg1 = new Complex(Math.Sqrt(Math.Sqrt(z * z + bs * bs) + bs), (z < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(z * z + bs * bs) - bs)) * ra;
+            Complex rg1 = new Complex(Math.Sqrt(Math.Sqrt(z * z + bs * bs) + bs), (z < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(z * z + bs * bs) - bs)) * sqrt_05;
             // Mass-type term: diagonal entries get 2/24 and off-diagonal entries 1/24 of this
             // product, the usual linear-triangle mass pattern.
             Complex ui1 = rg1 * rg1 * r / 24;
@@ -145,18 +145,18 @@ namespace Field_Analysis
             a[1, 1] = n * n + UP * df * df; a[1, 2] = n * dm + UP * df * db;  a[1, 3] = n * dk + UP * df * de;
             a[2, 1] = dm * n + UP * db * df; a[2, 2] = dm * dm + UP * db * db;  a[2, 3] = dm * dk + UP * db * de;
             a[3, 1] = dk * n + UP * de * df; a[3, 2] = dk * dm + UP * de * db;  a[3, 3] = dk * dk + UP * de * de;
-            double ra = 1 / Math.Sqrt(2);
-            double k  = P[4];
-            double cb = Form1.Dane.ε0 * P[5];
-            double as1 = P[6];
-            double @as = P[9];
-            if (k == 0) k = fmin;
-            double w1 = 2 * Math.PI * k;
+            double sqrt_05 = 1 / Math.Sqrt(2);
+            double frequency  = P[4];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
+            double λ = P[9];
+            if (frequency == 0) frequency = fmin;
+            double w1 = 2 * Math.PI * frequency;
             // Multiplying both parts by sb scales the squared coefficient by sb.
-            double bs = (-@as * as1 - (w1 * w1 - @as * @as) * cb) * sb;                 // sb -> wpływ na charakter obiektu
-            double z = (-2 * @as * w1 * cb + w1 * as1) * sb;
-            Complex sa = new Complex(ra * Math.Sqrt(Math.Sqrt(z * z + bs * bs) + bs), 
-                                     (z < 0 ? -1 : 1) * ra * Math.Sqrt(Math.Sqrt(z * z + bs * bs) - bs));
+            double bs = (-λ * γ - (w1 * w1 - λ * λ) * ε) * sb;                 // sb -> wpływ na charakter obiektu
+            double z = (-2 * λ * w1 * ε + w1 * γ) * sb;
+            Complex sa = new Complex(sqrt_05 * Math.Sqrt(Math.Sqrt(z * z + bs * bs) + bs), 
+                                     (z < 0 ? -1 : 1) * sqrt_05 * Math.Sqrt(Math.Sqrt(z * z + bs * bs) - bs));
             Complex ui1 = sa * sa * r / 24; 
             Complex[,] c = new Complex[4, 4];
             for (int u = 1; u <= 3; u++) {
@@ -252,13 +252,13 @@ namespace Field_Analysis
             int IC = (int)P[24], ID = (int)P[25];
             int t1 = (int)P[12], v1 = (int)P[13];
             double K = P[21], r1 = P[3];  
-            double cb = Form1.Dane.ε0 * P[5];
-            double as1 = P[6], @as = P[9];   
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6], λ = P[9];   
             double w = 2 * Math.PI * P[4];
-            Complex bs = new Complex(-@as, w);
+            Complex bs = new Complex(-λ, w);
             // Source term scaled by (1 + (-P[9] + i*omega)*permittivity/P[6]) and divided by P[2];
             // it fails or becomes infinite when P[6] or P[2] is zero.
-            Complex sa = r1 * (1 + bs * cb / as1) / P[2];
+            Complex sa = r1 * (1 + bs * ε / γ) / P[2];
             Complex[] z = new Complex[ID + 1];
             int j, i, e;
             int al = 1 + v1,
@@ -280,12 +280,12 @@ namespace Field_Analysis
             int IC = (int)P[24], ID = (int)P[25];
             int t1 = (int)P[12], v1 = (int)P[13];
             double K = P[21], r1 = P[3];
-            double cb = Form1.Dane.ε0 * P[5];
-            double as1 = P[6], sb = Form1.Dane.µ0 * P[8];  
-            double @as =       P[9], w = 2 * Math.PI * P[4];
-            Complex bs = new Complex(-@as, w);
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6], sb = Form1.Dane.µ0 * P[8];  
+            double λ =       P[9], w = 2 * Math.PI * P[4];
+            Complex bs = new Complex(-λ, w);
             // As in Wektor_W, with an extra factor of the permeability sb before dividing by P[2].
-            Complex sa = r1 * (1 + bs * cb / as1);
+            Complex sa = r1 * (1 + bs * ε / γ);
             Complex ss = sb * sa / P[2];
             Complex[] z = new Complex[ID + 1];
             int j, i, e,
