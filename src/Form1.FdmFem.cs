@@ -62,18 +62,18 @@ namespace Field_Analysis
             Complex[] B2 = new Complex[N1 + 1];
             statusStrip1.Items[3].Text = " Nodes for FDM = " + N1.ToString();
             statusStrip1.Refresh();
-            double xo, a, b1, u, d1, sigma, sigma2, eps, Mi, Mio;
+            double xo, a, b1, u, d1, I, sigma2, eps, Mi, Mio;
             double alfa, beta;
             Complex j1, j2;
             double wsp1, wsp2;
             Complex j1j2j3;
             // a and u are the steps in x and y. eps is the relative permittivity times the vacuum
             // value, and Mi and Mio are relative permeabilities times 4*pi*1e-7.
-            xo = par[0]; a = xo / (Nm - 1); b1 = par[1]; u = b1 / (Nn - 1); d1 = par[2]; sigma = par[3]; eps = Dane.ε0 * par[5]; sigma2 = par[6]; Mi = Dane.µ0 * par[7]; Mio = Dane.µ0 * par[8];
+            xo = par[0]; a = xo / (Nm - 1); b1 = par[1]; u = b1 / (Nn - 1); d1 = par[2]; I = par[3]; eps = Dane.ε0 * par[5]; sigma2 = par[6]; Mi = Dane.µ0 * par[7]; Mio = Dane.µ0 * par[8];
             // j1 = -alfa + j*beta, with beta = 2*pi*f, is the complex frequency used in both
             // system matrices.
             alfa = par[9]; beta = 2 * Math.PI * par[4]; j1 = new Complex(-alfa, beta);
-            j2 = sigma * (1 + j1 * eps / sigma2);
+            j2 = I * (1 + j1 * eps / sigma2);
             wsp1 = Mi / a / a; wsp2 = Mio / u / u;
             // This is the expanded form of -Mio*Mi*(j1*sigma2 + j1^2*eps) with j1 = -alfa +
             // j*beta. It is the k-squared term added to each diagonal entry.
@@ -304,7 +304,7 @@ namespace Field_Analysis
                 }
             }
 // SOLVE ****
-            double err_MAG;
+            double value_MRS;
             Array.Resize(ref A_e, N1 + 1);
             for (int i = 1; i <= N1; i++)
             {
@@ -335,16 +335,16 @@ namespace Field_Analysis
             odl = 0.0; min = odl; tmp = odl; max = odl; odl_max = odl;
             for (int i = 1; i <= N1; i++)
             {
-                err_MAG = A_MRS[i].Magnitude;
-                if (err_MAG > max)
+                value_MRS = A_MRS[i].Magnitude;
+                if (value_MRS > max)
                 {
-                    max = err_MAG;
+                    max = value_MRS;
                 }
-                if (err_MAG < min)
+                if (value_MRS < min)
                 {
-                    min = err_MAG;
+                    min = value_MRS;
                 }
-                tmp = err_MAG - A_e[i].Magnitude;
+                tmp = value_MRS - A_e[i].Magnitude;
                 dataGridView12[0, i - 1].Value = tmp.ToString("G2");
                 odl += Math.Abs(tmp);
                 if (Math.Abs(tmp) > odl_max)
@@ -367,16 +367,16 @@ namespace Field_Analysis
             {
                 // Phase is in radians from Complex.Phase, even though the label says deg.
                 // Differences near +/-pi can jump by about 2*pi.
-                err_MAG = A_MRS[i].Phase;
-                if (err_MAG > max)
+                value_MRS = A_MRS[i].Phase;
+                if (value_MRS > max)
                 {
-                    max = err_MAG;
+                    max = value_MRS;
                 }
-                if (err_MAG < min)
+                if (value_MRS < min)
                 {
-                    min = err_MAG;
+                    min = value_MRS;
                 }
-                tmp = err_MAG - A_e[i].Phase;
+                tmp = value_MRS - A_e[i].Phase;
                 dataGridView13[0, i - 1].Value = tmp.ToString("G2");
                 odl += Math.Abs(tmp);
                 if (Math.Abs(tmp) > odl_max)
