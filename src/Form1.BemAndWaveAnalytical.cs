@@ -18,8 +18,8 @@ namespace Field_Analysis
             Helmholtz_MEB.Refresh();
             gBox1.Visible = true; gBox1.Refresh();gBox2.Visible = true;gBox2.Refresh();
             this.tabControl1.SelectTab(this.MEB_wykresy);this.tabControl1.Refresh();
-            DateTime EstimatedTime = DateTime.Now;
-            statusStrip1.Items[0].Text = EstimatedTime.ToString();
+            DateTime startTime = DateTime.Now;
+            statusStrip1.Items[0].Text = startTime.ToString();
             statusStrip1.Items[1].Text = "        ......???..........";
             statusStrip1.Items[1].BackColor = Color.WhiteSmoke;
             System.Diagnostics.Stopwatch stopWatch2 = new System.Diagnostics.Stopwatch();stopWatch2.Start();
@@ -269,7 +269,7 @@ namespace Field_Analysis
 
             // =========================  TIME  =========================
             // stop the clock & calc the time
-            var ts = DateTime.Now - EstimatedTime;
+            var ts = DateTime.Now - startTime;
             // Wall-clock time and Stopwatch time are shown side by side; the Stopwatch uses the
             // high-resolution counter where the platform has one.
             var ms2 = ts.TotalMilliseconds;
@@ -369,8 +369,8 @@ namespace Field_Analysis
         //=============================================================================================================
         private void EM_Analytical_Solution_Click(object sender, EventArgs e)
         {
-            DateTime EstimatedTime = DateTime.Now;
-            statusStrip1.Items[0].Text = EstimatedTime.ToString();
+            DateTime startTime = DateTime.Now;
+            statusStrip1.Items[0].Text = startTime.ToString();
             statusStrip1.Items[1].Text = "        ......???..........";
             statusStrip1.Items[1].BackColor = Color.WhiteSmoke;
             System.Diagnostics.Stopwatch stopWatch2 = new System.Diagnostics.Stopwatch();stopWatch2.Start();
@@ -554,7 +554,7 @@ namespace Field_Analysis
 
             // =========================  TIME  =========================
             // stop the clock & calc the time
-            var ts = DateTime.Now - EstimatedTime;
+            var ts = DateTime.Now - startTime;
             var ms = ts.TotalMilliseconds;
             statusStrip1.Items[1].Text = "    Calculation time (DateTime) =  " + ms.ToString() + "   ms  ";
             statusStrip1.Items[1].BackColor = Color.Aquamarine;
