@@ -16,7 +16,7 @@ namespace Field_Analysis
         /// </summary>
         private void EM_Numerical_Solution_Click(object sender, EventArgs e)
         {
-            bool flag = false;
+            bool diverged = false;
             // Button is disabled for the run and re-enabled at the end to stop a second click
             // starting a new run meanwhile.
             this.EM_Numerical_Solution.Enabled = false;
@@ -146,7 +146,7 @@ namespace Field_Analysis
                     // zero-slope boundary on both sides.
                     rBm = (j < Nx) ? wnn[i, j + 1] : wnn[i, Nx];   // osobne obliczenie dla warunku brzegowego (strona +)
                     rB = (j > 0) ? wnn[i, j - 1] : wnn[i, 0];    
-                    if (flag == false) 
+                    if (diverged == false) 
                     {
                         // Implicit-looking scheme solved explicitly: B*u[i+1] = -p*u[i] -
                         // Rx*u[i-1] + (u[j+1]+u[j-1])/dx². Growth is bounded only while the roots
@@ -155,10 +155,10 @@ namespace Field_Analysis
                         condition=Math.Abs(wnn[i + 1, j]);
                         // Once any value passes 1e20 the run is treated as divergent; every later
                         // value is written as zero so the plot shows only the early rows, and the
-                        // message box appears once because flag stays true.
+                        // message box appears once because diverged stays true.
                         if (condition>1e20)
                         {                                                                                     // warunki spełnione
-                            flag = true;
+                            diverged = true;
                             MessageBox.Show("Rozbieżność algorytmu. Zmień Nt  i/lub  Nx  tak aby |r1| <= 1.0  !  (na wykresie pokazano tylko warunek początkowy, a funkcje rozbieżne wyzerowano !)", " Rozbieżność algorytmu", MessageBoxButtons.OK);
                         }
                     }
