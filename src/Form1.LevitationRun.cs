@@ -33,7 +33,7 @@ namespace Field_Analysis
 
             label_Plik.Text = " ";
             
-            DateTime czas1 = DateTime.Now; string eMessage = "";
+            DateTime czas1 = DateTime.Now;
             statusStrip1.Items[0].Text = czas1.ToString();
             // Placeholders that stay visible until the run ends and the real timings replace them.
             statusStrip1.Items[1].Text = "        ......???.........."; statusStrip1.Items[1].BackColor = Color.WhiteSmoke;
