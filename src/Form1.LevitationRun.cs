@@ -85,15 +85,15 @@ namespace Field_Analysis
             if (rB_F.Checked == false && rB_P.Checked == false && rB_Q.Checked == false && rB_gamma.Checked == false && rB_hight.Checked == false) { No_nUD.Value = 0; No_nUD.Enabled = pN_nUD.Enabled = false; }
 
             // kNo may not exceed kN, otherwise the refined part would run past the sweep end.
-            int kNo = (int)No_nUD.Value; if (kNo > kN) { kNo = (int)(double)kN; No_nUD.Value = kN; }
+            int kNo = (int)No_nUD.Value; if (kNo > kN) { kNo = kN; No_nUD.Value = kN; }
             // The harmonic sweep indexes tab_x_harm, which has 11 entries. kN is therefore pinned
             // to 10 and refinement is switched off.
             if (rB_harm.Checked == true) { kN = 10; N_nUD.Value = 10; kNo = 0; No_nUD.Value = 0; }
             
             N_nUD.Update(); No_nUD.Update(); pN_nUD.Update();
 
-            double fmax_kHz = (double)(1.0 * par[4] * 0.001);
-            double Wfmax_kHz = (double)(1.0 * par[9] * 0.001);
+            double fmax_kHz = 1.0 * par[4] * 0.001;
+            double Wfmax_kHz = 1.0 * par[9] * 0.001;
             double Hv = 0.0; double Hd = Double.NaN;
 
             double mno = 1000.0; double A_Bres = 0.001;
@@ -183,16 +183,16 @@ namespace Field_Analysis
                         // (kN=10, kNo=2, kpσ=3), fine points i=0..8 go to ix=8..16 and coarse
                         // points i=9..16 go to ix=0..7. The chart therefore receives the coarse
                         // part first. Index k_kN then holds the last fine point, not fmax.
-                        if (i <= (kpσ + 1) * kNo) { ix = i + kN - kNo; wykres_x[ix] = (double)(i * fmax_kHz / kN / (kpσ + 1)); }
-                        else { ix = i - (kpσ + 1) * kNo - 1; wykres_x[ix] = (double)((i - kpσ * kNo) * fmax_kHz / kN); }
+                        if (i <= (kpσ + 1) * kNo) { ix = i + kN - kNo; wykres_x[ix] = i * fmax_kHz / kN / (kpσ + 1); }
+                        else { ix = i - (kpσ + 1) * kNo - 1; wykres_x[ix] = (i - kpσ * kNo) * fmax_kHz / kN; }
                     }
                     else
                     {
                         ix = i;
                         // Without NOorder the storage index equals the step, so wykres_x rises
                         // monotonically to fmax at index k_kN.
-                        if (i <= (kpσ + 1) * kNo) { wykres_x[ix] = (double)(i * fmax_kHz / kN / (kpσ + 1)); }
-                        else { wykres_x[ix] = (double)((i - kpσ * kNo) * fmax_kHz / kN); }
+                        if (i <= (kpσ + 1) * kNo) { wykres_x[ix] = i * fmax_kHz / kN / (kpσ + 1); }
+                        else { wykres_x[ix] = (i - kpσ * kNo) * fmax_kHz / kN; }
                     }
 
                     par[4] = wykres_x[ix] * 1000.0; A_Bres = 0.001;
@@ -206,7 +206,7 @@ namespace Field_Analysis
 
                     // Example: coeff_pow = 2 at f = fmax/2 gives A_Bres = 1e-3 * 0.25, so the
                     // curve shows mN multiplied by 4.
-                    if (rB_ratio2.Checked == true) { A_Bres = 1e-3 * System.Math.Pow(par[4] * 0.001 / fmax_kHz, coeff_pow); }
+                    if (rB_ratio2.Checked == true) { A_Bres = 1e-3 * Math.Pow(par[4] * 0.001 / fmax_kHz, coeff_pow); }
 
 
                     // A zero divisor skips the whole point. The arrays then keep their zero
@@ -285,7 +285,7 @@ namespace Field_Analysis
                 {
                     // 1/T runs symmetrically from -Wfmax_kHz to +Wfmax_kHz in kN steps. Example:
                     // Wfmax = 5 kHz, kN = 10 gives a 1 kHz spacing.
-                    wykres_x[i] = (double)(-Wfmax_kHz + 2.0 * i * Wfmax_kHz / kN);
+                    wykres_x[i] = -Wfmax_kHz + 2.0 * i * Wfmax_kHz / kN;
                     par[9] = wykres_x[i] * 1000.0;
 
                     var val_FMaxwell = FM(0, 0, par); wykres_yM[i] = val_FMaxwell.Real * mno;  var val_ΔF = ΔF(0, 0, par); wykres_yΔF[i] = val_ΔF.Real * mno;
@@ -442,7 +442,7 @@ namespace Field_Analysis
                     {
                         // The sweep goes from coeff*(1 - Fmax) to coeff*(1 + Fmax) and passes
                         // through coeff at i = kN/2 when kN is even.
-                        wykres_x[i] = (double)(coeff * (1.0 + (2 * i - kN) * Fmax / kN));
+                        wykres_x[i] = coeff * (1.0 + (2 * i - kN) * Fmax / kN);
                         par[ielem] = wykres_x[i];                        
 
                         var val_FL = fL(0, 0, par); wykres_yFL[i] = val_FL.Real * mno;
@@ -493,7 +493,7 @@ namespace Field_Analysis
 
                   for (int i = 0; i <= kN; i++)
                   {
-                      wykres_x[i] = (double)(coeff * (1.0 + (2*i-kN) * Hmax / kN));
+                      wykres_x[i] = coeff * (1.0 + (2*i-kN) * Hmax / kN);
                       par[jelem] = wykres_x[i];
 
                       var val_FL = fL(0, 0, par); wykres_yFL[i] = val_FL.Real * mno;
@@ -694,7 +694,7 @@ namespace Field_Analysis
 
                  // par[2] is reset to the radius, and the same value is left in answer.
                  chartLev.Series["one_point"].Points.Clear(); par[2] = answer = l_b * 0.001;
-                 var val_FN1 = FN(0, 0, par); chartLev.Series["one_point"].Points.AddXY((double)(par[0] * 1000.0), val_FN1.Real * mno);
+                 var val_FN1 = FN(0, 0, par); chartLev.Series["one_point"].Points.AddXY(par[0] * 1000.0, val_FN1.Real * mno);
                  chartLev.Series["tangent"].Points.Clear(); chartLev.Series["tangent"].Points.AddXY(0, 0);
                  // Hmg is half the radius in mm. Shape code 3 uses par[5] and the others par[7],
                  // as the mirror of the relative-height tangent.
@@ -764,13 +764,13 @@ namespace Field_Analysis
                  Hd = 0;
                  for (int i = 0; i <= k_kN; i++)
                  {
-                     if (i <= (kpσ+1) * kNo) { wykres_x[i] = (double)(i * fmax_kHz / kN / (kpσ + 1)); }
-                     else { wykres_x[i] = (double)((i - kpσ * kNo) * fmax_kHz / kN); }
+                     if (i <= (kpσ+1) * kNo) { wykres_x[i] = i * fmax_kHz / kN / (kpσ + 1); }
+                     else { wykres_x[i] = (i - kpσ * kNo) * fmax_kHz / kN; }
                      // The divisor defaults to 1, so SI mode plots watts unscaled.
                      par[4] = wykres_x[i] * 1000.0; A_Bres = 1.0;
                      
                      if (rB_ratioF.Checked == true) { A_Bres = PγS_inf(bfmin_for_FL_inf, 0, 0, par).Real; }
-                     if (rB_ratio2.Checked == true) { A_Bres = System.Math.Pow(par[4] * 0.001 / fmax_kHz, coeff_f); }
+                     if (rB_ratio2.Checked == true) { A_Bres = Math.Pow(par[4] * 0.001 / fmax_kHz, coeff_f); }
 
                      if (A_Bres != 0)
                      {
@@ -801,8 +801,8 @@ namespace Field_Analysis
                      Hd = 0;
                      for (int i = 0; i <= k_kN; i++)
                      {
-                         if (i <= (kpσ + 1) * kNo) { wykres_x[i] = (double)(i * fmax_kHz / kN / (kpσ + 1)); }
-                         else { wykres_x[i] = (double)((i - kpσ * kNo) * fmax_kHz / kN); }
+                         if (i <= (kpσ + 1) * kNo) { wykres_x[i] = i * fmax_kHz / kN / (kpσ + 1); }
+                         else { wykres_x[i] = (i - kpσ * kNo) * fmax_kHz / kN; }
                          par[4] = wykres_x[i] * 1000.0;
                          // Reactive power uses the imaginary parts of the same three functions
                          // used for active power.
@@ -847,7 +847,7 @@ namespace Field_Analysis
 
             
             // The run is timed two ways: by wall-clock difference and by Stopwatch.
-            DateTime czas2 = DateTime.Now; double calculation_time = Convert.ToDouble((czas2 - czas1).TotalSeconds);
+            DateTime czas2 = DateTime.Now; double calculation_time = (czas2 - czas1).TotalSeconds;
             statusStrip1.Items[1].Text = "    Calculation time (DateTime) =  " + calculation_time.ToString("0.000") + "   s  "; statusStrip1.Items[1].BackColor = Color.Aquamarine;
             stopWatch.Stop(); statusStrip1.Items[2].Text = "    Czas obliczeń (System.Diagnostics) =  " + stopWatch.Elapsed.ToString() + "   s  "; statusStrip1.Items[2].BackColor = Color.Bisque;
             statusStrip1.Refresh();
