@@ -24,7 +24,7 @@ namespace Field_Analysis
             Form1.Dane.variable = 9;
             //--------------------
             DGV1[1, 4].Value = 0;
-            if (System.Convert.ToDouble(DGV1[1, 9].Value) == 0)
+            if (Convert.ToDouble(DGV1[1, 9].Value) == 0)
             {
                 DGV1[1, 9].Value = 100;
                 MessageBox.Show("ponieważ 1/T = 0, to przyjeto: 1/T = 100 Hz !");
@@ -38,7 +38,7 @@ namespace Field_Analysis
             //--------------------
             DGV1[1, 9].Value = 0;
             // A zero f is replaced by 500 Hz, for the same reason as the 1/T case.
-            if (System.Convert.ToDouble(DGV1[1, 4].Value) == 0)
+            if (Convert.ToDouble(DGV1[1, 4].Value) == 0)
             {
                 DGV1[1, 4].Value = 500;
                 MessageBox.Show("ponieważ f = 0, to przyjeto: f = 500 Hz !");
