@@ -395,11 +395,11 @@ namespace Field_Analysis
                 Wfmin /= (1 + kN);
 
                 dGV2[0, 0].Value = "hmax [-] ="; dGV2[2, 0].Value = wykres_x[kN];
-                int nn = kN; double temp1 = 0, temp2 = 0, temp3 = 0, temp4 = 0, temp5 = 0;
+                double temp1 = 0, temp2 = 0, temp3 = 0, temp4 = 0, temp5 = 0;
                 // The harmonic totals sum every order, unlike the other sweeps that report only
                 // the last point. The values go to column 2, the only column made visible for this
                 // sweep.
-                for (int ig = 0; ig <= nn; ig++)
+                for (int ig = 0; ig <= kN; ig++)
                 {
                     temp1 += wykres_yFL[ig]; temp2 += wykres_yN[ig]; temp3 += wykres_yM[ig]; temp4 += wykres_yMΔF[ig]; temp5 += wykres_yΔF[ig];
                 }
@@ -426,7 +426,7 @@ namespace Field_Analysis
                 if (val_FN0.Real == 0) { rB_unitSI.Checked = true; }
                 // In ratio mode mno = 1/FN(isotropy), so the isotropic point plots as 1. The value
                 // is taken after par[ielem] was equalised above.
-                if (rB_ratioF.Checked == true) { units = "Force / FN(isotropy) [-]";double one = 1.0; var val_FN1 = FN(0, 0, par); mno = one / val_FN1.Real; } else { units = "Force [mN]"; mno = 1000.0; }               
+                if (rB_ratioF.Checked == true) { units = "Force / FN(isotropy) [-]"; var val_FN1 = FN(0, 0, par); mno = 1.0 / val_FN1.Real; } else { units = "Force [mN]"; mno = 1000.0; }               
                     fL = new DelegateFC(new Levitation(par).FLP);                    
                     FN = new DelegateFC(new Levitation(par).FN);
                     FM = new DelegateFC(new Levitation(par).FM);
@@ -478,7 +478,7 @@ namespace Field_Analysis
                   // and jelem is the swept element.
                   double coeff = par[ielem]; par[jelem] = coeff; tBδ.Visible = true; double Hmax = 0.1 * tBδ.Value; var val_FN0 = FN(0, 0, par);
                   if (val_FN0.Real == 0) { rB_unitSI.Checked = true; }
-                  if (rB_ratioF.Checked == true) { units = "Force / FN(isotropy) [-]";double one = 1.0; var val_FN1 = FN(0, 0, par); mno = one / val_FN1.Real;  }
+                  if (rB_ratioF.Checked == true) { units = "Force / FN(isotropy) [-]"; var val_FN1 = FN(0, 0, par); mno = 1.0 / val_FN1.Real;  }
                      else { units = "Force [mN]"; mno = 1000.0; }                  
                   fL = new DelegateFC(new Levitation(par).FLP);
                   FN = new DelegateFC(new Levitation(par).FN);
@@ -532,7 +532,7 @@ namespace Field_Analysis
                  var val_FL = fL(0, 0, par); if (val_FL.Real == 0) { rB_unitSI.Checked = true; }
                       // The ratio divisor is FLP at the starting conductivity, which is the middle
                       // of the sweep.
-                      if (rB_ratioF.Checked == true) { units = "Force / FLP(γ_middle) [-]";double one = 1.0; var val_FL1 = fL(0, 0, par); mno = one/val_FL1.Real; } else { units = "Force [mN]"; mno = 1000.0; }                    
+                      if (rB_ratioF.Checked == true) { units = "Force / FLP(γ_middle) [-]"; var val_FL1 = fL(0, 0, par); mno = 1.0/val_FL1.Real; } else { units = "Force [mN]"; mno = 1000.0; }                    
                  FN = new DelegateFC(new Levitation(par).FN);
                  FM = new DelegateFC(new Levitation(par).FM);
                  ΔF = new DelegateFC(new Levitation(par).ΔF);
@@ -583,7 +583,7 @@ namespace Field_Analysis
 
                  fL = new DelegateFC(new Levitation(par).FLP);
                  var val_FLP0 = fL(0, 0, par); if (val_FLP0.Real == 0) { rB_unitSI.Checked = true; }
-                 if (rB_ratioF.Checked == true) { units = "Force / FLP(γ_middle) [-]";double one = 1.0; var val_FLP1 = fL(0, 0, par); mno = one / val_FLP1.Real; } else { units = "Force [mN]"; mno = 1000.0; }                
+                 if (rB_ratioF.Checked == true) { units = "Force / FLP(γ_middle) [-]"; var val_FLP1 = fL(0, 0, par); mno = 1.0 / val_FLP1.Real; } else { units = "Force [mN]"; mno = 1000.0; }                
                  fL = new DelegateFC(new Levitation(par).FLP);
                  FN = new DelegateFC(new Levitation(par).FN);
                  FM = new DelegateFC(new Levitation(par).FM);
@@ -651,7 +651,7 @@ namespace Field_Analysis
                  double l_b = par[0] * 1000.0, hmin = (par[2] < par[0] ? 0 : 1) * l_b, hmax = (par[2] < par[0] ? 1 : 2) * l_b;
                  fL = new DelegateFC(new Levitation(par).FLP);
                  var val_FLP0 = fL(0, 0, par); if (val_FLP0.Real == 0) { rB_unitSI.Checked = true; }
-                 if (rB_ratioF.Checked == true) { units = "Force / FLP(γ_middle) [-]";double one = 1.0; var val_FLP1 = fL(0, 0, par); mno = one / val_FLP1.Real; } else { units = "Force [mN]"; mno = 1000.0; }                
+                 if (rB_ratioF.Checked == true) { units = "Force / FLP(γ_middle) [-]"; var val_FLP1 = fL(0, 0, par); mno = 1.0 / val_FLP1.Real; } else { units = "Force [mN]"; mno = 1000.0; }                
                  fL = new DelegateFC(new Levitation(par).FLP);
                  FN = new DelegateFC(new Levitation(par).FN);
                  FM = new DelegateFC(new Levitation(par).FM);
@@ -708,7 +708,7 @@ namespace Field_Analysis
                  double Ic0 = par[3];
 
                  var val_FLP0 = FL_inf(bfmin_for_FL_inf, 0, 0, par); if (val_FLP0.Real == 0) { rB_unitSI.Checked = true; }
-                 if (rB_ratioF.Checked == true) { units = "Force / FL_max [-]";double one = 1.0; var val_FLP1 = FL_inf(bfmin_for_FL_inf, 0, 0, par); mno = one / val_FLP1.Real; } else { units = "Force [mN]"; mno = 1000.0; }                
+                 if (rB_ratioF.Checked == true) { units = "Force / FL_max [-]"; var val_FLP1 = FL_inf(bfmin_for_FL_inf, 0, 0, par); mno = 1.0 / val_FLP1.Real; } else { units = "Force [mN]"; mno = 1000.0; }                
                  fL = new DelegateFC(new Levitation(par).FLP);
                  FN = new DelegateFC(new Levitation(par).FN);
                  FM = new DelegateFC(new Levitation(par).FM);
