@@ -74,7 +74,7 @@ namespace Field_Analysis
             FL_inf = new DelegateFCbool(new Levitation(par).FL_inf);
             FN = new DelegateFC(new Levitation(par).FN);
 
-            double Wfmax = 0; double Wfmin = Double.NaN;
+            double errorF_max = 0; double errorF_average = Double.NaN;
             
             int kpσ = (int)pN_nUD.Value;
             
@@ -94,7 +94,7 @@ namespace Field_Analysis
 
             double fmax_kHz = 1.0 * par[4] * 0.001;
             double Wfmax_kHz = 1.0 * par[9] * 0.001;
-            double Hv = 0.0; double Hd = Double.NaN;
+            double errorP_max = 0.0; double errorP_average = Double.NaN;
 
             double mno = 1000.0; double A_Bres = 0.001;
             double temp; double answer = 0;
@@ -174,7 +174,7 @@ namespace Field_Analysis
                 ΔF = new DelegateFC(new Levitation(par).ΔF);
 
                 int ix;
-                Wfmin = 0;
+                errorF_average = 0;
                 for (int i = 0; i <= k_kN; i++)
                 {
                     if (cB_NOorder.Checked == true)
@@ -237,7 +237,7 @@ namespace Field_Analysis
                         temp = Math.Abs(wykres_yERROR[ix] / ((cB_eRA.Checked == true) ? wykres_yMΔF[ix] : 1));
                         // temp > 0 is false for both zero and NaN, so such points add nothing to
                         // the average or the maximum.
-                        if (temp > 0) { Wfmin += temp; Wfmax = Math.Max(Wfmax, temp); }
+                        if (temp > 0) { errorF_average += temp; errorF_max = Math.Max(errorF_max, temp); }
                     }
                 }
                 
@@ -248,9 +248,9 @@ namespace Field_Analysis
                 if (cB_mat.Checked == true) { Wykres_wektory(chartLev, "Material", 10, wykres_x, wykres_yN, false); }
                 if (cB_ΔF.Checked == true) { Wykres_wektory(chartLev, "ΔF", 10, wykres_x, wykres_yΔF, false); }
 
-                // Wfmin holds the sum of residuals until here; the division turns it into the
+                // errorF_average holds the sum of residuals until here; the division turns it into the
                 // average shown in tB_error.
-                Wfmin /= (1 + k_kN);
+                errorF_average /= (1 + k_kN);
 
                 dGV2[0, 0].Value = "fmax [kHz] ="; dGV2[1, 0].Value = wykres_x[k_kN];
                 dGV2[0, 1].Value = "FL + FP ="; dGV2[1, 1].Value = wykres_yFL[k_kN].ToString("G5");
@@ -273,7 +273,7 @@ namespace Field_Analysis
                 FM = new DelegateFC(new Levitation(par).FM);
                 ΔF = new DelegateFC(new Levitation(par).ΔF);
 
-                Wfmin = 0;
+                errorF_average = 0;
                 chartLev.ChartAreas[0].AxisX.Title = (cB_Polish.Checked == false) ? "inverse of time-constant" : "odwrotność stałej czasowej";
                 chartLev.ChartAreas[0].AxisX.Title += " 1/T [kHz]";
 
@@ -291,7 +291,7 @@ namespace Field_Analysis
                     var val_FMaxwell = FM(0, 0, par); wykres_yM[i] = val_FMaxwell.Real * mno;  var val_ΔF = ΔF(0, 0, par); wykres_yΔF[i] = val_ΔF.Real * mno;
                     wykres_yMΔF[i] = wykres_yM[i] + wykres_yΔF[i];
                     var val_FN = FN(0, 0, par); wykres_yN[i] = val_FN.Real * mno; var val_FL = fL(0, 0, par); wykres_yFL[i] = val_FL.Real * mno;
-                    Wfmin += Math.Abs(wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i]); Wfmax = Math.Max(Wfmax, Math.Abs(wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i]));
+                    errorF_average += Math.Abs(wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i]); errorF_max = Math.Max(errorF_max, Math.Abs(wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i]));
                 }
 
                 if (cB_Lorentz.Checked == true) { Wykres_wektory(chartLev, "Lorentz_Poynting", 10, wykres_x, wykres_yFL, false); }
@@ -300,7 +300,7 @@ namespace Field_Analysis
                 if (cB_mat.Checked == true) { Wykres_wektory(chartLev, "Material", 10, wykres_x, wykres_yN, false); }
                 if (cB_ΔF.Checked == true) { Wykres_wektory(chartLev, "ΔF", 10, wykres_x, wykres_yΔF, false); }
 
-                Wfmin /= (1 + kN);
+                errorF_average /= (1 + kN);
 
                 dGV2[0, 0].Value = "(1/T)max [kHz] ="; dGV2[1, 0].Value = wykres_x[kN];
                 // The totals add the two end points, at -(1/T)max and +(1/T)max. With cB_half only
@@ -331,7 +331,7 @@ namespace Field_Analysis
                 FM = new DelegateFC(new Levitation(par).FM);
                 ΔF = new DelegateFC(new Levitation(par).ΔF);
 
-                Wfmin = 0;
+                errorF_average = 0;
                 chartLev.ChartAreas[0].AxisX.Title = (cB_Polish.Checked == false) ? "harmonics order" : "rząd harmonicznej";
                 chartLev.ChartAreas[0].AxisX.Title += " h [-]";
 
@@ -359,9 +359,9 @@ namespace Field_Analysis
                     wykres_yMΔF[i] = wykres_yM[i] + wykres_yΔF[i];
                     var val_FN = FN(0, 0, par); wykres_yN[i] = val_FN.Real * mno; var val_FL = fL(0, 0, par); wykres_yFL[i] = val_FL.Real * mno;
                     wykres_yERROR[i] = wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i];
-                    // Wfmax is taken from this positive-1/T pass only. The second pass adds to
-                    // Wfmin alone.
-                    Wfmax = Math.Max(Wfmax, Math.Abs(wykres_yERROR[i])); Wfmin += Math.Abs(wykres_yERROR[i]);
+                    // errorF_max is taken from this positive-1/T pass only. The second pass adds to
+                    // errorF_average alone.
+                    errorF_max = Math.Max(errorF_max, Math.Abs(wykres_yERROR[i])); errorF_average += Math.Abs(wykres_yERROR[i]);
                 }
 
                 // The pass with negated 1/T runs only without cB_half. It adds to the stored
@@ -383,7 +383,7 @@ namespace Field_Analysis
                         var val_FMaxwell = FM(0, 0, par); wykres_yM[i] += val_FMaxwell.Real * mno; var val_ΔF = ΔF(0, 0, par); wykres_yΔF[i] += val_ΔF.Real * mno;
                         wykres_yMΔF[i] = wykres_yM[i] + wykres_yΔF[i];
                         var val_FN = FN(0, 0, par); wykres_yN[i] += val_FN.Real * mno; var val_FL = fL(0, 0, par); wykres_yFL[i] += val_FL.Real * mno;
-                        Wfmin += Math.Abs(wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i]);
+                        errorF_average += Math.Abs(wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i]);
                     }
                 }
 
@@ -392,7 +392,7 @@ namespace Field_Analysis
                 else { Wykres_wektory(chartLev, "Maxwell", 10, wykres_x, wykres_yMΔF, false); }
                 if (cB_mat.Checked == true) { Wykres_wektory(chartLev, "Material", 10, wykres_x, wykres_yN, false); }
                 if (cB_ΔF.Checked == true) { Wykres_wektory(chartLev, "ΔF", 10, wykres_x, wykres_yΔF, false); }
-                Wfmin /= (1 + kN);
+                errorF_average /= (1 + kN);
 
                 dGV2[0, 0].Value = "hmax [-] ="; dGV2[2, 0].Value = wykres_x[kN];
                 double temp1 = 0, temp2 = 0, temp3 = 0, temp4 = 0, temp5 = 0;
@@ -432,7 +432,7 @@ namespace Field_Analysis
                     FM = new DelegateFC(new Levitation(par).FM);
                     ΔF = new DelegateFC(new Levitation(par).ΔF);
 
-                    Wfmin = 0;
+                    errorF_average = 0;
                     var co1 = "µrr"; if (rB_LbE.Checked == true) { co1 = "εrr"; } if (rB_LsE.Checked == true) { co1 = "εηη"; } if (rB_LcH1.Checked == true || rB_LcH2.Checked == true) { co1 = "µρρ"; }
                     var co2 = "µθθ"; if (rB_LsE.Checked == true) { co2 = "εθθ"; } if (rB_LbE.Checked == true) { co2 = "εθθ"; } if (rB_LcH1.Checked == true || rB_LcH2.Checked == true) { co2 = "µφφ"; }                    
                     chartLev.ChartAreas[0].AxisX.Title = (cB_Polish.Checked == false) ? "relative " + (rB_LbE.Checked == true || rB_LsE.Checked == true ? "permittivity" : "permeability") : "przenikalność względna";
@@ -451,9 +451,9 @@ namespace Field_Analysis
                         var val_FN = FN(0, 0, par); wykres_yN[i] = val_FN.Real * mno;
                         wykres_yERROR[i] = wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i];
                         temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yMΔF[i] : 1));
-                        if (temp > 0) { Wfmin += temp; Wfmax = Math.Max(Wfmax, temp); }
+                        if (temp > 0) { errorF_average += temp; errorF_max = Math.Max(errorF_max, temp); }
                     }
-                    Wfmin /= (1 + kN);
+                    errorF_average /= (1 + kN);
 
                     if (cB_Lorentz.Checked == true) { Wykres_wektory(chartLev, "Lorentz_Poynting", 10, wykres_x, wykres_yFL, false); }
                     if (cB_Maxwell.Checked == true) { Wykres_wektory(chartLev, "Maxwell", 10, wykres_x, wykres_yM, false); }
@@ -485,7 +485,7 @@ namespace Field_Analysis
                   FM = new DelegateFC(new Levitation(par).FM);
                   ΔF = new DelegateFC(new Levitation(par).ΔF);
 
-                  Wfmin = 0;
+                  errorF_average = 0;
                   var co1 = "µrr"; if (rB_LbE.Checked == true) { co1 = "εrr"; } if (rB_LsE.Checked == true) { co1 = "εηη"; } if (rB_LcH1.Checked == true || rB_LcH2.Checked == true) { co1 = "µρρ"; }
                   var co2 = "µθθ"; if (rB_LsE.Checked == true) { co2 = "εθθ"; } if (rB_LbE.Checked == true) { co2 = "εθθ"; } if (rB_LcH1.Checked == true || rB_LcH2.Checked == true) { co2 = "µφφ"; }
                   chartLev.ChartAreas[0].AxisX.Title = (cB_Polish.Checked == false) ? "relative " + (rB_LbE.Checked == true || rB_LsE.Checked == true ? "permittivity" : "permeability") : "przenikalność względna";
@@ -502,9 +502,9 @@ namespace Field_Analysis
                       var val_FN = FN(0, 0, par); wykres_yN[i] = val_FN.Real * mno;
                       wykres_yERROR[i] = wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i];
                       temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yMΔF[i] : 1));
-                      if (temp > 0) { Wfmin += temp; Wfmax = Math.Max(Wfmax, temp); }
+                      if (temp > 0) { errorF_average += temp; errorF_max = Math.Max(errorF_max, temp); }
                   }
-                  Wfmin /= (1 + kN);
+                  errorF_average /= (1 + kN);
 
                   if (cB_Lorentz.Checked == true) { Wykres_wektory(chartLev, "Lorentz_Poynting", 10, wykres_x, wykres_yFL, false); }
                   if (cB_Maxwell.Checked == true) { Wykres_wektory(chartLev, "Maxwell", 10, wykres_x, wykres_yM, false); }
@@ -541,7 +541,7 @@ namespace Field_Analysis
                  chartLev.ChartAreas[0].AxisX.Title += " γ [MS/m]";
                  
                  
-                 Wfmin = 0;
+                 errorF_average = 0;
                  for (int i = 0; i <= k_kN; i++)
                  {
                      // The same refined-start scheme as the frequency sweep, but without
@@ -555,9 +555,9 @@ namespace Field_Analysis
                       var val_FN = FN(0, 0, par); wykres_yN[i] = val_FN.Real * mno; var val_FL1 = fL(0, 0, par); wykres_yFL[i] = val_FL1.Real * mno;
                       wykres_yERROR[i] = wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i];
                       temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yMΔF[i] : 1));
-                      if (temp > 0) { Wfmin += temp; Wfmax = Math.Max(Wfmax, temp); }
+                      if (temp > 0) { errorF_average += temp; errorF_max = Math.Max(errorF_max, temp); }
                  }
-                 Wfmin /= (1 + k_kN);
+                 errorF_average /= (1 + k_kN);
 
                  if (cB_Lorentz.Checked == true) { Wykres_wektory(chartLev, "Lorentz_Poynting", 10, wykres_x, wykres_yFL, false); }
                  if (cB_Maxwell.Checked == true) { Wykres_wektory(chartLev, "Maxwell", 10, wykres_x, wykres_yM, false); }
@@ -589,7 +589,7 @@ namespace Field_Analysis
                  FM = new DelegateFC(new Levitation(par).FM);
                  ΔF = new DelegateFC(new Levitation(par).ΔF);
                   
-                 Wfmin = 0;
+                 errorF_average = 0;
                  chartLev.ChartAreas[0].AxisX.Title = (cB_Polish.Checked == false) ? "relative axes difference" : "względna różnica osi";
                  chartLev.ChartAreas[0].AxisX.Title += "  ±(b-a)/a  ";
                  chartLev.ChartAreas[0].AxisX.Title += (cB_Polish.Checked == false) ? "(+ oblate spheroid, - prolate spheroid)" : "(+ spłaszczona sferoida, - wydłużona sferoida)";
@@ -610,9 +610,9 @@ namespace Field_Analysis
                      var val_FN = FN(0, 0, par); wykres_yN[i] = val_FN.Real * mno;
                      wykres_yERROR[i] = wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i];
                      temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yMΔF[i] : 1));
-                     if (temp > 0) { Wfmin += temp; Wfmax = Math.Max(Wfmax, temp); }
+                     if (temp > 0) { errorF_average += temp; errorF_max = Math.Max(errorF_max, temp); }
                  }
-                 Wfmin /= (1 + k_kN);
+                 errorF_average /= (1 + k_kN);
 
                  if (cB_Lorentz.Checked == true) { Wykres_wektory(chartLev, "Lorentz_Poynting", 10, wykres_x, wykres_yFL, false); }
                  if (cB_Maxwell.Checked == true) { Wykres_wektory(chartLev, "Maxwell", 10, wykres_x, wykres_yM, false); }
@@ -657,7 +657,7 @@ namespace Field_Analysis
                  FM = new DelegateFC(new Levitation(par).FM);
                  ΔF = new DelegateFC(new Levitation(par).ΔF);
                  
-                 Wfmin = 0;
+                 errorF_average = 0;
                  chartLev.ChartAreas[0].AxisX.Title = (cB_Polish.Checked == false) ? "hight" : "wysokość";
                  chartLev.ChartAreas[0].AxisX.Title += " h [mm]";
 
@@ -673,9 +673,9 @@ namespace Field_Analysis
                      var val_FN = FN(0, 0, par); wykres_yN[i] = val_FN.Real * mno;
                      wykres_yERROR[i] = wykres_yMΔF[i] - wykres_yFL[i] - wykres_yN[i];
                      temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yMΔF[i] : 1));
-                     if (temp > 0) { Wfmin += temp; Wfmax = Math.Max(Wfmax, temp); }
+                     if (temp > 0) { errorF_average += temp; errorF_max = Math.Max(errorF_max, temp); }
                  }
-                 Wfmin /= (1 + k_kN);
+                 errorF_average /= (1 + k_kN);
 
                  if (cB_Lorentz.Checked == true) { Wykres_wektory(chartLev, "Lorentz_Poynting", 10, wykres_x, wykres_yFL, false); }
                  if (cB_Maxwell.Checked == true) { Wykres_wektory(chartLev, "Maxwell", 10, wykres_x, wykres_yM, false); }
@@ -713,7 +713,7 @@ namespace Field_Analysis
                  FN = new DelegateFC(new Levitation(par).FN);
                  FM = new DelegateFC(new Levitation(par).FM);
                  ΔF = new DelegateFC(new Levitation(par).ΔF);
-                Wfmin = 0;
+                errorF_average = 0;
                 chartLev.ChartAreas[0].AxisX.Title = (cB_Polish.Checked == false) ? "displacement Δz [mm]" : "przesunięcie Δz [mm]";
 
                 for (int i = 0; i <= kN; i++) 
@@ -729,9 +729,9 @@ namespace Field_Analysis
                     // curve both use FM + ΔF.
                     var val_ΔF = ΔF(0, 0, par); wykres_yΔF[i] = val_ΔF.Real * mno;  wykres_yM[i] = wykres_yΔF[i] + (FM(0, 0, par).Real) * mno;
                     wykres_yERROR[i] = wykres_yM[i] - wykres_yFL[i] - wykres_yN[i];
-                    Wfmin += Math.Abs(wykres_yERROR[i]); Wfmax = Math.Max(Wfmax, Math.Abs(wykres_yERROR[i]));
+                    errorF_average += Math.Abs(wykres_yERROR[i]); errorF_max = Math.Max(errorF_max, Math.Abs(wykres_yERROR[i]));
                 }
-                Wfmin /= (1 + kN);
+                errorF_average /= (1 + kN);
                 
                 if (cB_Lorentz.Checked == true) { Wykres_wektory(chartLev, "Lorentz_Poynting", 10, wykres_x, wykres_yFL, false); }
                 Wykres_wektory(chartLev, "Maxwell", 10, wykres_x, wykres_yM, false);
@@ -761,7 +761,7 @@ namespace Field_Analysis
                  if (rB_ratioF.Checked == true) { units = "Power / Power limit approximation [-]"; }
                  if (rB_ratio2.Checked == true) { units = "Power losses [W] / ( f/ fmax )^" + coeff_f; }
                  
-                 Hd = 0;
+                 errorP_average = 0;
                  for (int i = 0; i <= k_kN; i++)
                  {
                      if (i <= (kpσ+1) * kNo) { wykres_x[i] = i * fmax_kHz / kN / (kpσ + 1); }
@@ -776,17 +776,17 @@ namespace Field_Analysis
                      {
                          var val_L = L(0, 0, par); wykres_yN[i] = val_L.Real / A_Bres;
                          // Joule loss plus the ΔS correction is compared against the Poynting
-                         // power S. The residual goes into Hd/Hv, not Wfmin/Wfmax.
+                         // power S. The residual goes into errorP_average/errorP_max, not errorF_average/errorF_max.
                          var val_fL = fL(0, 0, par); var val_ΔF = ΔF(0, 0, par); wykres_yFL[i] = (val_fL.Real + val_ΔF.Real) / A_Bres;
                          wykres_yERROR[i] = wykres_yFL[i] - wykres_yN[i]; temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yN[i] : 1));
-                         if (temp > 0) { Hd += temp; Hv = Math.Max(Hv, temp); }
+                         if (temp > 0) { errorP_average += temp; errorP_max = Math.Max(errorP_max, temp); }
                          // The power limit is skipped under ratio2. The last point is set to 0 so
                          // the series keeps one finite value.
                          if (rB_ratio2.Checked == false) { var val_PL = PγS_inf(bfmin_for_FL_inf, 0, 0, par); wykres_yLIM[i] = val_PL.Real / A_Bres; }
                          else { wykres_yLIM[i] = double.NaN;  if (i == k_kN) { wykres_yLIM[i] = 0.0; } }
                      }
                  }
-                 Hd /= (1 + k_kN);
+                 errorP_average /= (1 + k_kN);
                  Wykres_wektory(chartLev, "Joule + ΔP", 10, wykres_x, wykres_yFL, false); Wykres_wektory(chartLev, "Poynting", 10, wykres_x, wykres_yN, false);
                  if (cB_lim.Checked == true) { Wykres_wektory(chartLev, "asymptote FL or PS", 10, wykres_x, wykres_yLIM, false); }
 
@@ -798,7 +798,7 @@ namespace Field_Analysis
                  fL = new DelegateFC(new Levitation(par).Pγ);
                  ΔF = new DelegateFC(new Levitation(par).ΔS);
                  L = new DelegateFC(new Levitation(par).S); 
-                     Hd = 0;
+                     errorP_average = 0;
                      for (int i = 0; i <= k_kN; i++)
                      {
                          if (i <= (kpσ + 1) * kNo) { wykres_x[i] = i * fmax_kHz / kN / (kpσ + 1); }
@@ -809,9 +809,9 @@ namespace Field_Analysis
                          var val_L = L(0, 0, par); wykres_yN[i] = val_L.Imaginary;
                          var val_fL = fL(0, 0, par); var val_ΔF = ΔF(0, 0, par); wykres_yFL[i] = val_fL.Imaginary + val_ΔF.Imaginary;
                          wykres_yERROR[i] = wykres_yFL[i] - wykres_yN[i]; temp = Math.Abs(wykres_yERROR[i] / ((cB_eRA.Checked == true) ? wykres_yN[i] : 1));
-                         if (temp > 0) { Hd += temp; Hv = Math.Max(Hv, temp); }
+                         if (temp > 0) { errorP_average += temp; errorP_max = Math.Max(errorP_max, temp); }
                      }
-                     Hd /= (1 + k_kN);
+                     errorP_average /= (1 + k_kN);
                      Wykres_wektory(chartLev, "Joule + ΔP", 10, wykres_x, wykres_yFL, false); Wykres_wektory(chartLev, "Poynting", 10, wykres_x, wykres_yN, false);                
                 
              }         
@@ -842,8 +842,8 @@ namespace Field_Analysis
             
             // Both errors are shown in "-" whenever a ratio or relative error is used. Otherwise
             // forces are in mN and powers in V*A.
-            tB_error.Text = "Force MAX / AVERAGE error [" + (rB_ratioF.Checked == true || cB_eRA.Checked == true ? "-" : "mN") + "] = " + Wfmax.ToString("E3") + " / " + Wfmin.ToString("E3") + ".   FQ = " + (vm_SI * 1000.0).ToString("G3") + " mN.    ";
-            tB_error.Text += "Power MAX / AVERAGE error [" + (rB_ratioF.Checked == true || cB_eRA.Checked == true ? "-" : "V*A") + "] = " + Hv.ToString("E3") + " / " + Hd.ToString("E3") + ".";
+            tB_error.Text = "Force MAX / AVERAGE error [" + (rB_ratioF.Checked == true || cB_eRA.Checked == true ? "-" : "mN") + "] = " + errorF_max.ToString("E3") + " / " + errorF_average.ToString("E3") + ".   FQ = " + (vm_SI * 1000.0).ToString("G3") + " mN.    ";
+            tB_error.Text += "Power MAX / AVERAGE error [" + (rB_ratioF.Checked == true || cB_eRA.Checked == true ? "-" : "V*A") + "] = " + errorP_max.ToString("E3") + " / " + errorP_average.ToString("E3") + ".";
 
             
             // The run is timed two ways: by wall-clock difference and by Stopwatch.
