@@ -395,20 +395,20 @@ namespace Field_Analysis
                 errorF_average /= (1 + kN);
 
                 dGV2[0, 0].Value = "hmax [-] ="; dGV2[2, 0].Value = wykres_x[kN];
-                double temp1 = 0, temp2 = 0, temp3 = 0, temp4 = 0, temp5 = 0;
+                double sumFL = 0, sumN = 0, sumM = 0, sumMΔF = 0, sumΔF = 0;
                 // The harmonic totals sum every order, unlike the other sweeps that report only
                 // the last point. The values go to column 2, the only column made visible for this
                 // sweep.
                 for (int ig = 0; ig <= kN; ig++)
                 {
-                    temp1 += wykres_yFL[ig]; temp2 += wykres_yN[ig]; temp3 += wykres_yM[ig]; temp4 += wykres_yMΔF[ig]; temp5 += wykres_yΔF[ig];
+                    sumFL += wykres_yFL[ig]; sumN += wykres_yN[ig]; sumM += wykres_yM[ig]; sumMΔF += wykres_yMΔF[ig]; sumΔF += wykres_yΔF[ig];
                 }
-                dGV2[0, 1].Value = "FL + FP ="; dGV2[2, 1].Value = temp1;
-                dGV2[0, 2].Value = "FN ="; dGV2[2, 2].Value = temp2;
-                dGV2[0, 3].Value = "FM ="; dGV2[2, 3].Value = temp3;
-                dGV2[0, 4].Value = "FM + ΔF ="; dGV2[2, 4].Value = temp4;
-                dGV2[0, 5].Value = "ΔF ="; dGV2[2, 5].Value = temp5;
-                dGV2[0, 6].Value = "ErrorF ="; dGV2[2, 6].Value = (temp4 - temp1 - temp2).ToString("G3");
+                dGV2[0, 1].Value = "FL + FP ="; dGV2[2, 1].Value = sumFL;
+                dGV2[0, 2].Value = "FN ="; dGV2[2, 2].Value = sumN;
+                dGV2[0, 3].Value = "FM ="; dGV2[2, 3].Value = sumM;
+                dGV2[0, 4].Value = "FM + ΔF ="; dGV2[2, 4].Value = sumMΔF;
+                dGV2[0, 5].Value = "ΔF ="; dGV2[2, 5].Value = sumΔF;
+                dGV2[0, 6].Value = "ErrorF ="; dGV2[2, 6].Value = (sumMΔF - sumFL - sumN).ToString("G3");
             }
 
             if (rB_εµrr.Checked == true)
@@ -698,8 +698,8 @@ namespace Field_Analysis
                  chartLev.Series["tangent"].Points.Clear(); chartLev.Series["tangent"].Points.AddXY(0, 0);
                  // Hmg is half the radius in mm. Shape code 3 uses par[5] and the others par[7],
                  // as the mirror of the relative-height tangent.
-                 double Hmg = 0.5 * (par[0] * 1000.0); double temp3 = ((int)par[16] == 3) ? Dane.ε0 * (1.0 - 1.0 / par[5]) : 795774.7154594767 * (1.0 - 1.0 / par[7]); temp3 *= Hmg * (par[3] * par[10]) * Math.PI * par[0] * par[0];
-                 chartLev.Series["tangent"].Points.AddXY(Hmg, temp3);
+                 double Hmg = 0.5 * (par[0] * 1000.0); double Fγ = ((int)par[16] == 3) ? Dane.ε0 * (1.0 - 1.0 / par[5]) : 795774.7154594767 * (1.0 - 1.0 / par[7]); Fγ *= Hmg * (par[3] * par[10]) * Math.PI * par[0] * par[0];
+                 chartLev.Series["tangent"].Points.AddXY(Hmg, Fγ);
              }
 
              if (rB_stab.Checked == true)
