@@ -383,7 +383,7 @@ namespace Field_Analysis
               }          
                     D.Update(); 
                   
-                    label_Plik.Text = openFileDialog1.FileName.ToString();
+                    label_Plik.Text = openFileDialog1.FileName;
         }
         #endregion--- ODCZYT z pliku TXT
 
@@ -576,7 +576,7 @@ namespace Field_Analysis
               #endregion --- 2D Np_rect , Np_circ- VS.NET2010 ---------------
 
              #region ------------------------------------------- ZEGAR D-> GODZNINA WYKONYWANIA OBL ------------------------------
-              double t = Convert.ToDouble((DateTime.Now - t0).TotalMilliseconds);
+              double t = (DateTime.Now - t0).TotalMilliseconds;
               statusStrip1.Items[1].Text = "    Calculation time (DateTime) =  " + t.ToString() + "   ms  ";
               statusStrip1.Items[1].BackColor = System.Drawing.Color.Aquamarine;
               // The stopwatch is stopped and then started again before it is read;

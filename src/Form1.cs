@@ -456,7 +456,7 @@ namespace Field_Analysis
             D[1, 17].Value = "Г.im=" + A.Imaginary.ToString("F1");
             // This is |1 + (1/T + jω)·ε/γ|; with the defaults it is about 8345. e divides here, so
             // the γ row must stay above zero, as its label says.
-            D[1, 18].Value = ((1 + (Complex)(n + Complex.ImaginaryOne * ω) * b / e)).Magnitude.ToString("F5");
+            D[1, 18].Value = ((1 + (n + Complex.ImaginaryOne * ω) * b / e)).Magnitude.ToString("F5");
             D.Update();
             D.Refresh();
         }
