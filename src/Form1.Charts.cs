@@ -273,7 +273,6 @@ namespace Field_Analysis
 
             double x_dl = P[0];
             double y_sz = P[1];
-            double B_ = P[2];
             double N = 500;   // maksymalny rozmiar w pionie
 
             this.pB_Image_2D.Height = (int)N;
@@ -407,7 +406,6 @@ namespace Field_Analysis
 
             double x_dl = P[0];
             double y_sz = P[1];
-            double B_ = P[2];
             double N = 500;   // maksymalny rozmiar w pionie
 
             this.pB_Image_2D.Height = (int)N;

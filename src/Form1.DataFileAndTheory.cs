@@ -427,7 +427,6 @@ namespace Field_Analysis
 
             double x0_ZE = par[0], // x0_ZE 
                    Δx    = par[1], // Δx
-                   L     = par[2], // L 
                    h     = par[3], // h 
                    f     = par[4], // f
                    εr    = Dane.ε0 * par[5];  // εr   8.854187817E-12

@@ -398,7 +398,7 @@ namespace Field_Analysis
             D.Refresh(); 
             D.Update();
 
-            double a, b, e, f0, f, ω, α, β, K, n;
+            double a, b, e, f, ω, α, β, K, n;
             Complex A;
 
             if (!Levitation)
@@ -437,7 +437,7 @@ namespace Field_Analysis
                 P[27] = 2 * (P[23] + P[24]);
             }
 
-            a = P[4]; b = Dane.ε0 * P[5]; e = P[6]; f0 = P[7]; f = Dane.µ0 * P[8]; n = P[9];
+            a = P[4]; b = Dane.ε0 * P[5]; e = P[6]; f = Dane.µ0 * P[8]; n = P[9];
             ω = 2 * Math.PI * a;
             // Here a is the frequency, b is ε0·εr, e is γ and f is µ0·µyr. With s = jω − 1/T, α +
             // jβ equals f·s·(e + s·b), and its square root is Г.
