@@ -403,15 +403,15 @@ namespace Field_Analysis
 
             if (!Levitation)
             {
-                // The local c holds row 1, labelled a, and d holds row 2, labelled c. The checks
+                // The local a_grid holds row 1, labelled a, and c_grid holds row 2, labelled c. The checks
                 // below therefore compare a with c in grid terms.
-                double c = Convert.ToDouble(D[1, 1].Value), d = Convert.ToDouble(D[1, 2].Value.ToString());
+                double a_grid = Convert.ToDouble(D[1, 1].Value), c_grid = Convert.ToDouble(D[1, 2].Value.ToString());
                 int nd = Convert.ToInt32(D[1, 13].Value);
                 // These corrections rewrite the grid before it is read into P. a = c forces nd/2 =
                 // 0, a < c clamps c to a, and a > c raises nd/2 to at least 1.
-                if (c == d && nd > 0) { D[1, 13].Value = 0; D.Refresh(); MessageBox.Show("while a = c  and  nd/2 > 0, it is set: nd/2 = 0 !"); }
-                if (c < d) { D[1, 2].Value = D[1, 1].Value; D[1, 13].Value = 0; D.Refresh(); MessageBox.Show("while c > a, it is set: c = a  and  nd/2 = 0 !"); }
-                if (c > d && nd <= 0) { D[1, 13].Value = 1; D.Refresh(); MessageBox.Show("while a > c  and  nd/2 <= 0, it is set: nd/2 = 1 !"); }
+                if (a_grid == c_grid && nd > 0) { D[1, 13].Value = 0; D.Refresh(); MessageBox.Show("while a = c  and  nd/2 > 0, it is set: nd/2 = 0 !"); }
+                if (a_grid < c_grid) { D[1, 2].Value = D[1, 1].Value; D[1, 13].Value = 0; D.Refresh(); MessageBox.Show("while c > a, it is set: c = a  and  nd/2 = 0 !"); }
+                if (a_grid > c_grid && nd <= 0) { D[1, 13].Value = 1; D.Refresh(); MessageBox.Show("while a > c  and  nd/2 <= 0, it is set: nd/2 = 1 !"); }
             }
 
             // Any cell that fails to convert becomes 0. That includes rows past the end of a grid
