@@ -427,18 +427,18 @@ namespace Field_Analysis
 
             double x0_ZE = par[0], // x0_ZE 
                    Δx    = par[1], // Δx
-                   h     = par[3], // h 
+                   I     = par[3], // I 
                    f     = par[4], // f
-                   εr    = Dane.ε0 * par[5];  // εr   8.854187817E-12
-            double μr       = par[6];
-            double γ        = par[9];
+                   ε     = Dane.ε0 * par[5];  // ε   8.854187817E-12
+            double γ        = par[6];
+            double inverse_T = par[9];
 
             double w = 2.0 * Math.PI * f;                    // w = 2π•f
-            // s = −γ + jω is the complex Laplace variable; with γ = 0 and f = 1 it becomes j·2π.
-            Complex s = new Complex(-γ, w);
+            // s = −1/T + jω is the complex Laplace variable; with 1/T = 0 and f = 1 it becomes j·2π.
+            Complex s = new Complex(-inverse_T, w);
             // ro_I normalises the Hdl integral so that the ratio displayed can be checked against
             // 1.
-            Complex ro_I = h * (1 + s * εr / μr);
+            Complex ro_I = I * (1 + s * ε / γ);
 
             // par[16] picks the geometry: 1 is circular and any other value is rectangular; the
             // radio buttons then route the calculation.
@@ -504,9 +504,9 @@ namespace Field_Analysis
                 {
                     tB_Hdl.Text = "integral of Hdl over gap/Ic = " + (Rozw_analityczne.INTEGRAL_1D(Dane.mIntegr, new Analytical_Solution.typAnalyticalSolution(Rozw_analityczne.Hy), x0_ZE, -0.5 * Δx, 0.5 * Δx, par) / ro_I).ToString("G4");
                     tB_Hdl.Visible = true;
-                    // The 2D integral of jz is divided by h, which the normalisation uses as the
+                    // The 2D integral of jz is divided by I, which the normalisation uses as the
                     // total current, so a correct field gives a value near 1.
-                    tB_jdS.Text = "integral of jdS over slot/I = " + (Rozw_analityczne.INTEGRAL_2D_rect(new Analytical_Solution.typAnalyticalSolution(Rozw_analityczne.jz), 10, par) / h).ToString("G4");
+                    tB_jdS.Text = "integral of jdS over slot/I = " + (Rozw_analityczne.INTEGRAL_2D_rect(new Analytical_Solution.typAnalyticalSolution(Rozw_analityczne.jz), 10, par) / I).ToString("G4");
                     tB_jdS.Visible = true;
                 }
                
@@ -548,7 +548,7 @@ namespace Field_Analysis
                         // used in the rectangular case.
                         tB_Hdl.Text = "integral of Hdl over gap/Ic = " + (Rozw_analityczne.INTEGRAL_1D(Dane.mIntegr, new Analytical_Solution.typAnalyticalSolution(Rozw_analityczne.r_Hfi_circ), x0_ZE, -par[2], par[2], par) / ro_I).ToString("G4");
                         tB_Hdl.Visible = true;
-                        tB_jdS.Text = "integral of jdS over slot/I = " + (Rozw_analityczne.INTEGRAL_2D_circ(new Analytical_Solution.typAnalyticalSolution(Rozw_analityczne.r_jz_circ), 7, par) / h).ToString("G4");
+                        tB_jdS.Text = "integral of jdS over slot/I = " + (Rozw_analityczne.INTEGRAL_2D_circ(new Analytical_Solution.typAnalyticalSolution(Rozw_analityczne.r_jz_circ), 7, par) / I).ToString("G4");
                         tB_jdS.Visible = true;
                     }
 
