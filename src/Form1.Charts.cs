@@ -299,8 +299,8 @@ namespace Field_Analysis
 
                 // Zmieniło sie    x --> Y_   oraz     y --> X_
                 int Y_wys_obrazu = bitmap_.Height;
-                int X_wys_wys_div2 = Convert.ToInt32(Math.Round(bitmap_.Width / 2.0));
-                int X_wys_obrazu = bitmap_.Width;
+                int X_szer_obrazu_div2 = Convert.ToInt32(Math.Round(bitmap_.Width / 2.0));
+                int X_szer_obrazu = bitmap_.Width;
 
                 double actual_color_r, actual_color_g, actual_color_b;
 
@@ -314,21 +314,21 @@ namespace Field_Analysis
                     // colour pass, so each pixel costs two calls to fc.
                     for (Y_ = 0; Y_ < Y_wys_obrazu; Y_++)
                     {
-                        for (X_ = 0; X_ < X_wys_obrazu; X_++)
+                        for (X_ = 0; X_ < X_szer_obrazu; X_++)
                         {
 
                             // x= -x; x from top; xx from bottom
                             x = Y_wys_obrazu - (Y_);
                             // Row 0 is the top, so x runs from the image height down to 1: the
                             // field x axis points up, and y is centred on the middle column.
-                            y = X_ - X_wys_wys_div2;
+                            y = X_ - X_szer_obrazu_div2;
 
                             // Pixel coordinates are scaled so that the full height spans P[0] and
                             // the full width spans P[1]; y therefore covers about -P[1]/2..P[1]/2.
-                            if (typ == "magnitude") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_wys_obrazu, P).Magnitude;
-                            if (typ == "phase") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_wys_obrazu, P).Phase;
-                            if (typ == "real") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_wys_obrazu, P).Real;
-                            if (typ == "imag") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_wys_obrazu, P).Imaginary;
+                            if (typ == "magnitude") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_szer_obrazu, P).Magnitude;
+                            if (typ == "phase") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_szer_obrazu, P).Phase;
+                            if (typ == "real") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_szer_obrazu, P).Real;
+                            if (typ == "imag") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_szer_obrazu, P).Imaginary;
 
                             if (current_value > z_max) z_max = current_value;
                             if (current_value < z_min) z_min = current_value;
@@ -345,15 +345,15 @@ namespace Field_Analysis
 
                 for (Y_ = 0; Y_ < Y_wys_obrazu; Y_++)
                 {
-                    for (X_ = 0; X_ < X_wys_obrazu; X_++)
+                    for (X_ = 0; X_ < X_szer_obrazu; X_++)
                     {
                         x = Y_wys_obrazu - (Y_);
-                        y = X_ - X_wys_wys_div2;
+                        y = X_ - X_szer_obrazu_div2;
 
-                        if (typ == "magnitude") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_wys_obrazu, P).Magnitude;
-                        if (typ == "phase") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_wys_obrazu, P).Phase;
-                        if (typ == "real") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_wys_obrazu, P).Real;
-                        if (typ == "imag") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_wys_obrazu, P).Imaginary;
+                        if (typ == "magnitude") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_szer_obrazu, P).Magnitude;
+                        if (typ == "phase") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_szer_obrazu, P).Phase;
+                        if (typ == "real") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_szer_obrazu, P).Real;
+                        if (typ == "imag") current_value = fc(x * x_dl / Y_wys_obrazu, y * y_sz / X_szer_obrazu, P).Imaginary;
 
                         // z_min and z_max both start at 0, so 0 is always inside the range and the
                         // colour scale runs from min(0, smallest value) to max(0, largest value);
