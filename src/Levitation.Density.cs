@@ -20,7 +20,7 @@ namespace Field_Analysis
             P[39] = 0;
 
             double b = P[0];
-            double а = P[1];
+            double a = P[1];
             double f = P[2];
             double e0 = Form1.Dane.ε0;
             double e02 = P[3];
@@ -100,7 +100,7 @@ namespace Field_Analysis
             // Inner boundary coordinate: P[1] times the outer coordinate, so P[1] = 0 means a
             // solid body (tB == 0) and values in (0, 1) mean a shell. Example: b = 0.1, f = 0.1,
             // P[1] = 0.5 gives tB = 0.05.
-            double tB = а * ((b != f) ? l2 : b);
+            double tB = a * ((b != f) ? l2 : b);
             double shl2 = Math.Sinh(l2);
             double chl2 = Math.Cosh(l2);
             double thl2 = Math.Tanh(l2);
@@ -201,11 +201,11 @@ namespace Field_Analysis
                         Complex C1 = -q1 * Iq_1 / λb + Iq_1v1;
                         Complex C1t = -q1 * Iqt / λ0b + Iq_1t;
                         Complex C2t = -q1 * Kqt / λ0b - Kq_1t;
-                        double Jр = P[10];
+                        double Jp = P[10];
 
                         // N1 solves the two interface conditions at b for the first harmonic. The
                         // right-hand side is the source amplitude P[10].
-                        Complex N1 = Jр / (Iq_1 * C2t - u0 * λ / muS0 / λ0 * C1 * Kqt);
+                        Complex N1 = Jp / (Iq_1 * C2t - u0 * λ / muS0 / λ0 * C1 * Kqt);
                         Complex ASp = 0;
                         if (λb.Magnitude < 1000)
                             ASp = N1 * (Iqt * C2t - C1t * Kqt);
@@ -266,9 +266,9 @@ namespace Field_Analysis
                             // Outside field at the surface ρ = b, built from the source term (I)
                             // plus the reflected term (K). The force (e = 2), the pressure (e = 3)
                             // and the Poynting output (e = 7) all use it.
-                            Eφb = -qw * (Jр * Iqt + APp * Kqt) * Math.Cos(teta) - qw * (J2 * Iq2t + APb * Kq2t) * Math.Cos(2 * teta);
-                            Hθb = -((Jр * Iqt + APp * Kqt) * Math.Sin(teta) + (J2 * Iq2t + APb * Kq2t) * 2 * Math.Sin(2 * teta)) / u0 / b;
-                            Hρb = ((Jр * (q1 * Iqt / b - λ0 * Iq_1t) + APp * (q1 * Kqt / b + λ0 * Kq_1t)) * Math.Cos(teta) + (J2 * (q2 * Iq2t / b - λ0 * Iq2_1t) + APb * (q2 * Kq2t / b + λ0 * Kq2_1t)) * Math.Cos(2 * teta)) / u0;
+                            Eφb = -qw * (Jp * Iqt + APp * Kqt) * Math.Cos(teta) - qw * (J2 * Iq2t + APb * Kq2t) * Math.Cos(2 * teta);
+                            Hθb = -((Jp * Iqt + APp * Kqt) * Math.Sin(teta) + (J2 * Iq2t + APb * Kq2t) * 2 * Math.Sin(2 * teta)) / u0 / b;
+                            Hρb = ((Jp * (q1 * Iqt / b - λ0 * Iq_1t) + APp * (q1 * Kqt / b + λ0 * Kq_1t)) * Math.Cos(teta) + (J2 * (q2 * Iq2t / b - λ0 * Iq2_1t) + APb * (q2 * Kq2t / b + λ0 * Kq2_1t)) * Math.Cos(2 * teta)) / u0;
                         }
 
                         if (e == 6)
@@ -283,9 +283,9 @@ namespace Field_Analysis
                         if (e == 100)
                         {
                             teta = Math.PI / 2;
-                            sAoterm1 = -mu * ((Jр * Iqt + APp * Kqt) * Math.Sin(teta) + (J2 * Iq2t + APb * Kq2t) * 2 * Math.Sin(2 * teta)) / u0 / b;
+                            sAoterm1 = -mu * ((Jp * Iqt + APp * Kqt) * Math.Sin(teta) + (J2 * Iq2t + APb * Kq2t) * 2 * Math.Sin(2 * teta)) / u0 / b;
                             teta = 0;
-                            sAoterm2 = muS0 * ((Jр * (q1 * Iqt / b - λ0 * Iq_1t) + APp * (q1 * Kqt / b + λ0 * Kq_1t)) * Math.Cos(teta) + (J2 * (q2 * Iq2t / b - λ0 * Iq2_1t) + APb * (q2 * Kq2t / b + λ0 * Kq2_1t)) * Math.Cos(2 * teta)) / u0;
+                            sAoterm2 = muS0 * ((Jp * (q1 * Iqt / b - λ0 * Iq_1t) + APp * (q1 * Kqt / b + λ0 * Kq_1t)) * Math.Cos(teta) + (J2 * (q2 * Iq2t / b - λ0 * Iq2_1t) + APb * (q2 * Kq2t / b + λ0 * Kq2_1t)) * Math.Cos(2 * teta)) / u0;
                         }
                         break;
                     }
