@@ -41,8 +41,8 @@ namespace Field_Analysis
             double xs = P[2];
 
             
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -56,14 +56,14 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI* f;
             Complex p = new Complex(-sigma, w0);
             Complex k0 = P[3];
-            // k is P[3] scaled by (1 + p*m/eps). The impedance methods later multiply by the
+            // k is P[3] scaled by (1 + p*ε/γ). The impedance methods later multiply by the
             // squared magnitude of this same factor, so it has to stay consistent with them.
-            Complex k = k0*(1 + p * m / eps);
+            Complex k = k0*(1 + p * ε / γ);
             Complex sum = new Complex(0, 0);
             // pr and pim here already include u_z. AzNH and the error checks build them without
             // u_z and bring u_z in elsewhere, so the two forms are not interchangeable.
-            double pr = (-sigma * eps - (w0 * w0 - sigma * sigma) * m) * u_z;
-            double pim = (-2 * sigma * w0 * m + w0 * eps) * u_z;
+            double pr = (-sigma * γ - (w0 * w0 - sigma * sigma) * ε) * u_z;
+            double pim = (-2 * sigma * w0 * ε + w0 * γ) * u_z;
             // This is the principal complex square root written out by hand. With pom = 1/sqrt(2),
             // it gives sqrt((|z| + pr)/2) + i*sign(pim)*sqrt((|z| - pr)/2) for z = pr + i*pim.
             // Example: pr = -3, pim = 4 gives |z| = 5 and gamma
@@ -120,8 +120,8 @@ namespace Field_Analysis
             double period = P[1];
             double xs = P[2];
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -136,10 +136,10 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
             Complex p = new Complex(-sigma, w0);
             Complex k0 = P[3];
-            Complex k = k0 * (1 + p * m / eps);
+            Complex k = k0 * (1 + p * ε / γ);
 
-            double pr = -sigma * eps - (w0 * w0 - sigma * sigma) * m;
-            double pim = -2 * sigma * w0 * m + w0 * eps;
+            double pr = -sigma * γ - (w0 * w0 - sigma * sigma) * ε;
+            double pim = -2 * sigma * w0 * ε + w0 * γ;
             Complex sum = new Complex(0, 0);
 
             alfa = P[10];
@@ -203,8 +203,8 @@ namespace Field_Analysis
             double period = P[1];
             double xs = P[2];
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -219,10 +219,10 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
             Complex p = new Complex(-sigma, w0);
             Complex k0 = P[3];
-            Complex k = k0 * (1 + p * m / eps);
+            Complex k = k0 * (1 + p * ε / γ);
 
-            double pr = -sigma * eps - (w0 * w0 - sigma * sigma) * m;
-            double pim = -2 * sigma * w0 * m + w0 * eps;
+            double pr = -sigma * γ - (w0 * w0 - sigma * sigma) * ε;
+            double pim = -2 * sigma * w0 * ε + w0 * γ;
             Complex sum = new Complex(0, 0);
 
             alfa = P[10];
@@ -286,12 +286,12 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
 
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double sigma = P[9];
 
-            double pr = -sigma * eps - (w0 * w0 - sigma * sigma) * m;
-            double pim = -2 * sigma * w0 * m + w0 * eps;
+            double pr = -sigma * γ - (w0 * w0 - sigma * sigma) * ε;
+            double pim = -2 * sigma * w0 * ε + w0 * γ;
             Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex ze = new Complex(0, 0);
 
@@ -323,8 +323,8 @@ namespace Field_Analysis
 
 
             double f = P[4];
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
@@ -333,8 +333,8 @@ namespace Field_Analysis
 
             double w0 = 2 * Math.PI * f;
 
-            double pr = -sigma * eps - (w0 * w0 - sigma * sigma) * m;
-            double pim = -2 * sigma * w0 * m + w0 * eps;
+            double pr = -sigma * γ - (w0 * w0 - sigma * sigma) * ε;
+            double pim = -2 * sigma * w0 * ε + w0 * γ;
             Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex ze = new Complex(0, 0);
 
@@ -392,7 +392,7 @@ namespace Field_Analysis
         public Complex jz(double x, double y, double[] P)
         {
             double f = P[4];
-            double eps = P[6];
+            double γ = P[6];
             double sigma = P[9];
             if (f == 0)
                 f = fmin;
@@ -403,9 +403,9 @@ namespace Field_Analysis
             Complex p = new Complex(-sigma, w0);
             Complex ze = new Complex(0, 0);
 
-            // jz = eps*E. P[6], read as eps, is therefore the factor from field to current
-            // density, and dP uses the same factor for eps*|E|^2.
-            ze = -eps * p * Az(x, y, P);
+            // jz = γ*E. P[6], read as γ, is therefore the factor from field to current
+            // density, and dP uses the same factor for γ*|E|^2.
+            ze = -γ * p * Az(x, y, P);
 
 
             return ze;
@@ -415,7 +415,7 @@ namespace Field_Analysis
         {
 
             double f = P[4];
-            double eps = P[6];
+            double γ = P[6];
             double sigma = P[9];
             double e_mag;
 
@@ -431,7 +431,7 @@ namespace Field_Analysis
 
             // The result is real-valued and returned as a Complex, so that it fits the
             // typAnalyticalSolution signature used by the integrators.
-            return eps * e_mag * e_mag;
+            return γ * e_mag * e_mag;
         }
 
         public Complex Hx(double x, double y, double[] P)
@@ -446,8 +446,8 @@ namespace Field_Analysis
            
             
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -459,9 +459,9 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
             Complex p = new Complex(-sigma, w0);
             Complex k0 = P[3];
-            Complex k = k0 * (1 + p * m / eps);
-            double pr = (-sigma * eps - (w0 * w0 - sigma * sigma) * m) * u_z;
-            double pim = (-2 * sigma * w0 * m + w0 * eps) * u_z;
+            Complex k = k0 * (1 + p * ε / γ);
+            double pr = (-sigma * γ - (w0 * w0 - sigma * sigma) * ε) * u_z;
+            double pim = (-2 * sigma * w0 * ε + w0 * γ) * u_z;
 
             Complex su = new Complex(0, 0);
 
@@ -491,8 +491,8 @@ namespace Field_Analysis
 
 
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -504,9 +504,9 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
             Complex p = new Complex(-sigma, w0);
             Complex k0 = P[3];
-            Complex k = k0 * (1 + p * m / eps);
-            double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
-            double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
+            Complex k = k0 * (1 + p * ε / γ);
+            double pr = -sigma * γ * u_z - (w0 * w0 - sigma * sigma) * ε * u_z;
+            double pim = -2 * sigma * w0 * ε * u_z + w0 * γ * u_z;
             Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex su = new Complex(0, 0);
 
@@ -531,13 +531,12 @@ namespace Field_Analysis
         public Complex ee(double x, double y, double[] P)
         {
             
-            // eps here is 8.854e-12 * P[5], the same value Az calls m. It is not P[6].
-            double eps = Form1.Dane.ε0 * P[5];
+            double ε = Form1.Dane.ε0 * P[5];
             Complex Ef = new Complex(0, 0);
 
             Ef = Ez(x, y, P);
             double e_mag = Ef.Magnitude;
-            return eps * e_mag * e_mag;
+            return ε * e_mag * e_mag;
         }
 
         public Complex em(double x, double y, double[] P)
@@ -573,8 +572,8 @@ namespace Field_Analysis
 
 
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -586,9 +585,9 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
             Complex p = new Complex(-sigma, w0);
             Complex k0 = P[3];
-            Complex k = k0 * (1 + p * m / eps);
-            double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
-            double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
+            Complex k = k0 * (1 + p * ε / γ);
+            double pr = -sigma * γ * u_z - (w0 * w0 - sigma * sigma) * ε * u_z;
+            double pim = -2 * sigma * w0 * ε * u_z + w0 * γ * u_z;
             Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex su = new Complex(0, 0);
 
@@ -627,8 +626,8 @@ namespace Field_Analysis
 
 
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -640,9 +639,9 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
             Complex p = new Complex(-sigma, w0);
             Complex k0 = P[3];
-            Complex k = k0 * (1 + p * m / eps);
-            double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
-            double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
+            Complex k = k0 * (1 + p * ε / γ);
+            double pr = -sigma * γ * u_z - (w0 * w0 - sigma * sigma) * ε * u_z;
+            double pim = -2 * sigma * w0 * ε * u_z + w0 * γ * u_z;
             Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex su = new Complex(0, 0);
 
@@ -671,8 +670,8 @@ namespace Field_Analysis
 
 
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -683,8 +682,8 @@ namespace Field_Analysis
 
             double w0 = 2 * Math.PI * f;
             Complex k0 = P[3];
-            double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
-            double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
+            double pr = -sigma * γ * u_z - (w0 * w0 - sigma * sigma) * ε * u_z;
+            double pim = -2 * sigma * w0 * ε * u_z + w0 * γ * u_z;
             Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
             Complex su = new Complex(0, 0);
 
@@ -707,35 +706,35 @@ namespace Field_Analysis
         }
 
         /// <summary>
-        /// The current density is squared and divided by eps, and since jz = eps*E this equals
-        /// eps*|E|^2, the Joule density. It is multiplied by r for the polar Jacobian.
+        /// The current density is squared and divided by γ, and since jz = γ*E this equals
+        /// γ*|E|^2, the Joule density. It is multiplied by r for the polar Jacobian.
         /// </summary>
         public Complex r_dP_circ(double r, double fi, double[] P)
         {
 
-            double eps = P[6];
+            double γ = P[6];
             double j_mag;
 
             Complex J = jz_circ(r, fi, P);
             j_mag = J.Magnitude;
 
-            return r*j_mag * j_mag/eps;
+            return r*j_mag * j_mag/γ;
         }
 
         /// <summary>
-        /// The circular field E = jz/eps gives the electric energy density, times r for the polar
+        /// The circular field E = jz/γ gives the electric energy density, times r for the polar
         /// Jacobian.
         /// </summary>
         public Complex r_ee_circ(double r, double fi, double[] P)
         {
 
-            double eps = Form1.Dane.ε0 * P[5];
+            double ε = Form1.Dane.ε0 * P[5];
             
             Complex Ef = new Complex(0, 0);
 
             Ef = jz_circ(r, fi, P) / P[6];
             double e_mag = Ef.Magnitude;
-            return r*eps * e_mag * e_mag;
+            return r*ε * e_mag * e_mag;
         }
 
         public Complex r_em_circ(double r, double fi, double[] P)
@@ -776,8 +775,8 @@ namespace Field_Analysis
 
 
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -789,8 +788,8 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
             Complex sum = new Complex(0, 0);
 
-            double pr = (-sigma * eps - (w0 * w0 - sigma * sigma) * m) * u_z;
-            double pim = (-2 * sigma * w0 * m + w0 * eps) * u_z;
+            double pr = (-sigma * γ - (w0 * w0 - sigma * sigma) * ε) * u_z;
+            double pim = (-2 * sigma * w0 * ε + w0 * γ) * u_z;
 
             Complex p = new Complex(-sigma, w0);
 
@@ -816,20 +815,20 @@ namespace Field_Analysis
 
             Complex koncowka = new Complex(0, 0);
             Complex row = new Complex(0, 0);
-            row = 1 + p * m / eps;
-            // The series is scaled by |1 + p*m/eps|^2, the squared magnitude of the same factor
+            row = 1 + p * ε / γ;
+            // The series is scaled by |1 + p*ε/γ|^2, the squared magnitude of the same factor
             // used to build k.
             koncowka = row.Magnitude * row.Magnitude * sum;
 
             // The volume corrections apply only when p has a real part, that is when sigma is not
-            // 0. The electric-energy term is added only when |p*m/eps| > 0.001, so it is skipped
+            // 0. The electric-energy term is added only when |p*ε/γ| > 0.001, so it is skipped
             // where that ratio is negligible.
             if (p.Real != 0)
             {
                 // Division by P[3] squared normalises by the squared excitation amplitude that k
                 // carries.
                 koncowka -= p.Real * INTEGRAL_2D_rect(em, 20, P) / P[3] / P[3];
-                if ((p * m / eps).Magnitude > 0.001)
+                if ((p * ε / γ).Magnitude > 0.001)
                     koncowka -= p.Real * INTEGRAL_2D_rect(ee, 20, P) / P[3] / P[3];
             }
             return koncowka;
@@ -866,8 +865,8 @@ namespace Field_Analysis
 
 
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -877,8 +876,8 @@ namespace Field_Analysis
 
             double w0 = 2 * Math.PI * f;
 
-            double pr = -sigma * eps * u_z - (w0 * w0 - sigma * sigma) * m * u_z;
-            double pim = -2 * sigma * w0 * m * u_z + w0 * eps * u_z;
+            double pr = -sigma * γ * u_z - (w0 * w0 - sigma * sigma) * ε * u_z;
+            double pim = -2 * sigma * w0 * ε * u_z + w0 * γ * u_z;
 
             Complex p = new Complex(-sigma, w0);
 
@@ -898,7 +897,7 @@ namespace Field_Analysis
         }
 
         /// <summary>
-        /// Zl_Poynting_f_0 is the TE term alone, gamma*coth(gamma*b)/(a*eps). This is the low-order
+        /// Zl_Poynting_f_0 is the TE term alone, gamma*coth(gamma*b)/(a*γ). This is the low-order
         /// reference for Ll0.
         /// </summary>
         public Complex Zl_Poynting_f_0(double x, double f, double[] P) //f-argument
@@ -907,8 +906,8 @@ namespace Field_Analysis
             double pom = Math.Sqrt(1 / 2.0);
             double b = P[0];
             double a = P[1];
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
 
@@ -917,12 +916,12 @@ namespace Field_Analysis
 
             double w0 = 2 * Math.PI * f;
 
-            double pr = (-sigma * eps - (w0 * w0 - sigma * sigma) * m) * u_z;
-            double pim = (-2 * sigma * w0 * m + w0 * eps) * u_z;
+            double pr = (-sigma * γ - (w0 * w0 - sigma * sigma) * ε) * u_z;
+            double pim = (-2 * sigma * w0 * ε + w0 * γ) * u_z;
 
             Complex gamma = new Complex(Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) + pr), (pim < 0 ? -1 : 1) * Math.Sqrt(Math.Sqrt(pim * pim + pr * pr) - pr)) * pom;
 
-            return gamma * (1 + Fun.ExpC(-2 * gamma * b)) / (1 - Fun.ExpC(-2 * gamma * b)) / a / eps;
+            return gamma * (1 + Fun.ExpC(-2 * gamma * b)) / (1 - Fun.ExpC(-2 * gamma * b)) / a / γ;
         }
 
 
@@ -975,8 +974,8 @@ namespace Field_Analysis
 
 
 
-            double m = Form1.Dane.ε0 * P[5];
-            double eps = P[6];
+            double ε = Form1.Dane.ε0 * P[5];
+            double γ = P[6];
             double u = Form1.Dane.µ0 * P[7];
             double u_z = Form1.Dane.µ0 * P[8];
             double sigma = P[9];
@@ -988,8 +987,8 @@ namespace Field_Analysis
             double w0 = 2 * Math.PI * f;
             Complex sum = new Complex(0, 0);
 
-            double pr = (-sigma * eps - (w0 * w0 - sigma * sigma) * m) * u_z;
-            double pim = (-2 * sigma * w0 * m + w0 * eps) * u_z;
+            double pr = (-sigma * γ - (w0 * w0 - sigma * sigma) * ε) * u_z;
+            double pim = (-2 * sigma * w0 * ε + w0 * γ) * u_z;
 
             Complex p = new Complex(-sigma, w0);
 
@@ -1008,8 +1007,8 @@ namespace Field_Analysis
             }
 
             Complex koncowka = new Complex(0, 0);
-            Complex row = 1 + p * m / eps;
-            // The 0.5*p*u_z/(gamma*pi*b) factor, gamma/(eps + p*m), matches the TE normalisation
+            Complex row = 1 + p * ε / γ;
+            // The 0.5*p*u_z/(gamma*pi*b) factor, gamma/(γ + p*ε), matches the TE normalisation
             // of Hfi_circ and jz_circ, displacement current included as in Zl_Poynting.
             koncowka = row.Magnitude * row.Magnitude * (0.5 * sum * p * u_z / gamma / Math.PI / b);
 
@@ -1018,7 +1017,7 @@ namespace Field_Analysis
                 // The polar integrals use 7 radial cells for the magnetic term and 70 for the
                 // electric one. N here is the number of radial cells.
                 koncowka -= p.Real * INTEGRAL_2D_circ(r_em_circ, 7, P) / P[3] / P[3];
-                if((p*m/eps).Magnitude>0.001)
+                if((p*ε/γ).Magnitude>0.001)
                     koncowka -= p.Real * INTEGRAL_2D_circ(r_ee_circ, 70, P) / P[3] / P[3];
             }
             return koncowka;
