@@ -1286,9 +1286,6 @@ namespace Field_Analysis
                                 A0 = rxa[0] * c1x;
                                 a1 = rxa[1] * c1x;
                                 b1 = rxa[2] * c1x;
-                                // XYZ is set to a fixed marker after the first-harmonic shell
-                                // solve. It is read nowhere in this method.
-                                XYZ = 11111;
                             }
                             if (J2d != 0)
                             {

@@ -15,7 +15,6 @@ namespace Field_Analysis
         //and the Gaussian Hypergeometric functions F(α, β, γ, z)
         //However, the computation of these functions is often exceeding the series convergence capabilities of the compiled program, and these functions are only evaluated at discrete points when constructing the magnetic field depiction.
 
-        Complex XYZ = new Complex(2, -3.3333);
         byte e = 1;
         int iN = 10;
 
