@@ -417,9 +417,9 @@ namespace Field_Analysis
                 // switch to 5/13. ielem is swept here and jelem supplies the starting value.
                 int ielem = 7, jelem = 8; if (rB_LbE.Checked == true || rB_LsE.Checked == true) { ielem = 5; jelem = 13; }
                 // Copying par[jelem] into par[ielem] starts the sweep from the isotropic case.
-                // Fmax = 0.1 * trackbar value, so a value of 5 sweeps coeff from 0.5*coeff to
+                // δ = 0.1 * trackbar value, so a value of 5 sweeps coeff from 0.5*coeff to
                 // 1.5*coeff.
-                double coeff = par[jelem]; par[ielem] = coeff; tBδ.Visible = true; double Fmax = 0.1 * tBδ.Value; var val_FN0 = FN(0, 0, par);
+                double coeff = par[jelem]; par[ielem] = coeff; tBδ.Visible = true; double δ = 0.1 * tBδ.Value; var val_FN0 = FN(0, 0, par);
                 // A zero isotropic FN would make the ratio divisor infinite. Selecting SI units
                 // first keeps the ratio branch from being used, provided the SI and ratio buttons
                 // exclude each other.
@@ -440,9 +440,9 @@ namespace Field_Analysis
                     
                     for (int i = 0; i <= kN; i++)
                     {
-                        // The sweep goes from coeff*(1 - Fmax) to coeff*(1 + Fmax) and passes
+                        // The sweep goes from coeff*(1 - δ) to coeff*(1 + δ) and passes
                         // through coeff at i = kN/2 when kN is even.
-                        wykres_x[i] = coeff * (1.0 + (2 * i - kN) * Fmax / kN);
+                        wykres_x[i] = coeff * (1.0 + (2 * i - kN) * δ / kN);
                         par[ielem] = wykres_x[i];                        
 
                         var val_FL = fL(0, 0, par); wykres_yFL[i] = val_FL.Real * mno;
@@ -476,7 +476,7 @@ namespace Field_Analysis
                   int ielem = 7, jelem = 8; if (rB_LbE.Checked == true || rB_LsE.Checked == true) { ielem = 5; jelem = 13; }
                   // This is the mirror of the previous block: par[ielem] gives the start value,
                   // and jelem is the swept element.
-                  double coeff = par[ielem]; par[jelem] = coeff; tBδ.Visible = true; double Hmax = 0.1 * tBδ.Value; var val_FN0 = FN(0, 0, par);
+                  double coeff = par[ielem]; par[jelem] = coeff; tBδ.Visible = true; double δ = 0.1 * tBδ.Value; var val_FN0 = FN(0, 0, par);
                   if (val_FN0.Real == 0) { rB_unitSI.Checked = true; }
                   if (rB_ratioF.Checked == true) { units = "Force / FN(isotropy) [-]"; var val_FN1 = FN(0, 0, par); mno = 1.0 / val_FN1.Real;  }
                      else { units = "Force [mN]"; mno = 1000.0; }                  
@@ -493,7 +493,7 @@ namespace Field_Analysis
 
                   for (int i = 0; i <= kN; i++)
                   {
-                      wykres_x[i] = coeff * (1.0 + (2*i-kN) * Hmax / kN);
+                      wykres_x[i] = coeff * (1.0 + (2*i-kN) * δ / kN);
                       par[jelem] = wykres_x[i];
 
                       var val_FL = fL(0, 0, par); wykres_yFL[i] = val_FL.Real * mno;
