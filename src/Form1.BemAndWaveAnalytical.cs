@@ -409,7 +409,6 @@ namespace Field_Analysis
             DAT[9] = (int)nUDN.Value;
             // the spatial resolution of charts
             int r2 = 500;
-            q = q + 0;
             // Time step = 0.1 / 500 / 3, about 6.67e-5. Space step = 0.2 / 500 = 4e-4.
             m = Math.Abs(u) / r2/3;              // t step  m
             n = Math.Abs(l - r) / r2;            // x step  n
