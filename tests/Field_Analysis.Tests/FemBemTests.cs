@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Field_Analysis.Tests
 {
-    /// <summary>Issue 7, jobs 3, 4 and the FEM/BEM re-plots; faults in A_local_MEB, A_local_MES and Ke.</summary>
+    /// <summary>FEM and BEM jobs and their re-plots; faults in A_local_MEB, A_local_MES and Ke.</summary>
     public class FemBemTests
     {
         static int Rows(Form form, string grid) => form.Get<DataGridView>(grid).RowCount;
