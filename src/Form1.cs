@@ -403,8 +403,6 @@ namespace Field_Analysis
 
             if (!Levitation)
             {
-                // The local a_grid holds row 1, labelled a, and c_grid holds row 2, labelled c. The checks
-                // below therefore compare a with c in grid terms.
                 double a_grid = Convert.ToDouble(D[1, 1].Value), c_grid = Convert.ToDouble(D[1, 2].Value.ToString());
                 int nd = Convert.ToInt32(D[1, 13].Value);
                 // These corrections rewrite the grid before it is read into P. a = c forces nd/2 =
